@@ -1,0 +1,40 @@
+using System;
+
+namespace Eisk.Helpers
+{
+    /// <summary>
+    /// 商業邏輯層共用檢查
+    /// </summary>
+    public static class BusinessLayerHelper
+    {
+        /// <summary>
+        /// 鍵值無效時拋出例外
+        /// </summary>
+        public static void ThrowErrorForInvalidDataKey(string dataKeyName)
+        {
+            throw new ArgumentException("Invalid data key: " + dataKeyName, dataKeyName);
+        }
+    }
+
+    public static class DataKeyExtensions
+    {
+        /// <summary>
+        /// 鍵值由 1 起編 (INTEGER PRIMARY KEY AUTOINCREMENT), 小於 1 即無效
+        /// </summary>
+        public static bool IsInvalidKey(this long key)
+        {
+            return key < 1;
+        }
+    }
+
+    /// <summary>
+    /// SaveChanges 未寫入任何資料
+    /// </summary>
+    [Serializable]
+    public class DataNotUpdatedException : Exception
+    {
+        public DataNotUpdatedException(string message) : base(message)
+        {
+        }
+    }
+}
