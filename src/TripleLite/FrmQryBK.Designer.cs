@@ -1,6 +1,6 @@
 namespace INVLite
 {
-    partial class FrmQryBK
+    partial class FrmQry
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -17,7 +17,7 @@ namespace INVLite
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmQryBK));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmQry));
             this.txtInput = new System.Windows.Forms.TextBox();
             this.lblDBCol = new System.Windows.Forms.Label();
             this.ss = new AxFPSpreadADO.AxfpSpread();

@@ -10,7 +10,7 @@ using Eisk.Helpers;
 
 namespace INVLite
 {
-    public partial class FrmQryBK : Form
+    public partial class FrmQry : Form
     {
         DBInfo db = new DBInfo();
         EEFunction EEF = new EEFunction();
@@ -48,7 +48,7 @@ namespace INVLite
         public bool UserClosing { get; set; }
         #endregion
 
-        public FrmQryBK()
+        public FrmQry()
         {
             InitializeComponent();
             UserClosing = true;
@@ -170,6 +170,7 @@ namespace INVLite
                     this.QryId = "suppcode";
                     this.QryDesc = "name";
                     break;
+                case "clients":
                 case "client":
                     this.QryTable = "client";
                     this.QryId = "clientcode";

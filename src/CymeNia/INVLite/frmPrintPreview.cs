@@ -84,10 +84,10 @@ namespace INVLite
                                                this.txtTel.Text = strCompanyPhone;                                               
                                              }
             this.DefaultPrinter     = GetDefaultPrinter();  // DefaultpaperSetting
-            PageSettings paperSetting = GetPrinterPageInfo(null);                        
+            PageSettings paperSetting = GetPrinterPageInfo(null);  if (paperSetting != null) {  // 沒有印表機時無預設紙張
             this.DefaultformName    = paperSetting.PaperSize.PaperName;
             this.DefaultpaperWidth  = paperSetting.PaperSize.Width *254 /100;
-            this.DefaultpaperHeight = paperSetting.PaperSize.Height*254 /100;         
+            this.DefaultpaperHeight = paperSetting.PaperSize.Height*254 /100; }
             
             
             #region Set FPSSpread Default Page

@@ -1,4 +1,4 @@
-using Eisk.BusinessEntity;
+using Eisk.BusinessEntities;
 using Eisk.BusinessLogicLayer;
 using Eisk.DataAccessLayer;
 using System;

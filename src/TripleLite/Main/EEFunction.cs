@@ -19,11 +19,8 @@ using System.Drawing;
 using Eisk.Helpers;
 using System.Data.Objects;
 using AxFPSpreadADO;
-using SqlDBConn;
 using FPSpreadADO;
 
-using System.Enum.Extensions;
-using System.ChangeLanguage;
 using System.Collections;
 using System.Linq.Expressions;
 
@@ -1313,7 +1310,7 @@ namespace INVLite
             try
             {
                 string sqlstr = "";
-                sqlstr = "insert syslog (logdate, logtime, loginname, computer, computerIP, trans, refno, remark, created)  values ({0},{1},{2},{3},{4},{5},{6},{7},{8});";
+                sqlstr = "insert into syslog (logdate, logtime, loginname, computer, computerIP, trans, refno, remark, created)  values ({0},{1},{2},{3},{4},{5},{6},{7},{8});";
                 object[] sqlparams = new object[] {
                          GetDateTimeFromDB().ToString("MM/dd/yyyy"),
                          GetDateTimeFromDB().ToString("HH:mm:ss"),
