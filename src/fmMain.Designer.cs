@@ -36,6 +36,7 @@ namespace INVLite
             this.m0FrmCorpSetting = new System.Windows.Forms.ToolStripMenuItem();
             this.ttAdmin = new System.Windows.Forms.ToolStripMenuItem();
             this.m1About = new System.Windows.Forms.ToolStripMenuItem();
+            this.m1FrmPWChange = new System.Windows.Forms.ToolStripMenuItem();
             this.m1Close = new System.Windows.Forms.ToolStripMenuItem();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.tabForms = new System.Windows.Forms.TabControl();
@@ -220,6 +221,7 @@ namespace INVLite
             // ttAdmin
             // 
             this.ttAdmin.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m1FrmPWChange,
             this.m1About});
             this.ttAdmin.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.ttAdmin.Margin = new System.Windows.Forms.Padding(0, 0, 0, -6);
@@ -235,6 +237,9 @@ namespace INVLite
             this.m1About.Text = "&About";
             this.m1About.Visible = false;
             this.m1About.Click += new System.EventHandler(this.m1About_Click);
+            this.m1FrmPWChange.Name = "m1FrmPWChange";
+            this.m1FrmPWChange.Text = "變更密碼";
+            this.m1FrmPWChange.Click += new System.EventHandler(this.m1FrmPWChange_Click);
             // 
             // m1Close
             // 
@@ -285,6 +290,7 @@ namespace INVLite
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fmMain_FormClosing);
             this.Load += new System.EventHandler(this.fmMain_Load);
             this.MdiChildActivate += new System.EventHandler(this.fmMain_MdiChildActivate);
+            this.Shown += new System.EventHandler(this.fmMain_MdiChildActivate);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.MenuStrip1.ResumeLayout(false);
@@ -302,6 +308,7 @@ namespace INVLite
         internal System.Windows.Forms.ToolStripMenuItem m0FrmTripleForm;
         internal System.Windows.Forms.ToolStripMenuItem ttAdmin;
         internal System.Windows.Forms.ToolStripMenuItem m1About;
+        private System.Windows.Forms.ToolStripMenuItem m1FrmPWChange;
         private System.Windows.Forms.ToolStripMenuItem m1FrmTripleForm;
         private System.Windows.Forms.ToolStripMenuItem m1FrmSupplier;
         private System.Windows.Forms.ToolStripMenuItem m1FrmClient;

@@ -330,8 +330,8 @@ namespace INVLite
                 tp.Text += "      ";
                 tp.Tag = ActiveMdiChild;
                 tp.Parent = tabForms;
-                tabForms.SelectedTab = tp;
                 ActiveMdiChild.Tag = tp;
+                tabForms.SelectedTab = tp;
                 ActiveMdiChild.FormClosed += new FormClosedEventHandler(ActiveMdiChild_FormClosed);
             }
             if (!tabForms.Visible)

@@ -133,6 +133,7 @@ namespace INVLite
             this.TopMost = true;
             this.Load += new System.EventHandler(this.fmLogin_Load);
             this.Shown += new System.EventHandler(this.fmLogin_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fmLogin_FormClosing);
             this.Controls.SetChildIndex(this.btnOK, 0);
             this.Controls.SetChildIndex(this.btnCancel, 0);
             this.Controls.SetChildIndex(this.txtLoginName, 0);

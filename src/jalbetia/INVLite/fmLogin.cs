@@ -82,7 +82,8 @@ namespace INVLite
                 strSQL = strSQL + " and passw = '" + this.txtPasswordCode.Text.Replace("'", "''") + "' ";
 
                 EEF.rstOpen(strSQL, this.db.Cnn, db.strcnn, ref this.db.rst);
-                DbDataReader reader = (DbDataReader)this.db.rst;
+                DT = new System.Data.DataTable(); DT.Load(this.db.rst);   // 先讀完, 放開 SQLite 的讀取鎖, DoSysLog 才寫得進 syslog
+                DbDataReader reader = DT.CreateDataReader();
 
                 if (!(reader.HasRows))
                 {
