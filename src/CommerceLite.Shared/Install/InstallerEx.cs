@@ -23,7 +23,7 @@ namespace INVLite
             base.Install(stateSaver);
 
             // Get the value of the targetdir custom argument
-            String targetDir = Context.Parameters["targetdir"];
+            String targetDir = (Context != null) ? Context.Parameters["targetdir"] : System.IO.Path.GetDirectoryName(GetType().Assembly.Location) + "/"; // Mono 的 installutil 不設 Context, 不傳 /targetdir=: 取本程式所在目錄
             string AppConfigFile = string.Format(@"{0}TripleLite.exe", targetDir);
             try
             {
