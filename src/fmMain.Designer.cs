@@ -31,6 +31,7 @@ namespace INVLite
             this.m1FrmTripleForm = new System.Windows.Forms.ToolStripMenuItem();
             this.m0RptTripleForm = new System.Windows.Forms.ToolStripMenuItem();
             this.m0FrmItems = new System.Windows.Forms.ToolStripMenuItem();
+            this.m0FrmSupplier = new System.Windows.Forms.ToolStripMenuItem();
             this.m0FrmClient = new System.Windows.Forms.ToolStripMenuItem();
             this.m0FrmItemsImport = new System.Windows.Forms.ToolStripMenuItem();
             this.m0FrmCorpSetting = new System.Windows.Forms.ToolStripMenuItem();
@@ -75,6 +76,7 @@ namespace INVLite
             this.m0FrmTripleForm,
             this.m0RptTripleForm,
             this.m0FrmItems,
+            this.m0FrmSupplier,
             this.m0FrmClient,
             this.m0FrmItemsImport,
             this.m0FrmCorpSetting,
@@ -187,6 +189,16 @@ namespace INVLite
             this.m0FrmItems.Tag = "frmItems";
             this.m0FrmItems.Text = "品名資料設定";
             this.m0FrmItems.Click += new System.EventHandler(this.m1Frm_Click);
+            // 
+            // m0FrmSupplier
+            // 
+            this.m0FrmSupplier.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.m0FrmSupplier.Margin = new System.Windows.Forms.Padding(0, 0, 0, -6);
+            this.m0FrmSupplier.Name = "m0FrmSupplier";
+            this.m0FrmSupplier.Size = new System.Drawing.Size(79, 26);
+            this.m0FrmSupplier.Tag = "frmSupplier";
+            this.m0FrmSupplier.Text = "供應商資料";
+            this.m0FrmSupplier.Click += new System.EventHandler(this.m1Frm_Click);
             // 
             // m0FrmClient
             // 
@@ -319,6 +331,7 @@ namespace INVLite
         private System.Windows.Forms.ToolStripMenuItem m1FrmCorpSetting;
         internal System.Windows.Forms.ToolStripMenuItem m0FrmCorpSetting;
         internal System.Windows.Forms.ToolStripMenuItem m0FrmItems;
+        internal System.Windows.Forms.ToolStripMenuItem m0FrmSupplier;
         internal System.Windows.Forms.ToolStripMenuItem m0RptTripleForm;
         private System.Windows.Forms.ToolStripMenuItem m1Close;
         internal System.Windows.Forms.ToolStripMenuItem m0FrmItemsImport;

@@ -1137,7 +1137,7 @@ namespace INVLite
                 {
                     PrimaryID = (new supplierBLL().GetsupplierBysuppcode(Convert.ToInt32(lstrtmp))).suppcode;
                 }
-                else if (this.TableName == "client")
+                else if (this.TableName == "clients")
                 {
                     PrimaryID = (new clientBLL().GetclientByclientcode(Convert.ToInt32(lstrtmp))).clientcode;
                 }
