@@ -33,7 +33,15 @@ namespace PInvoke
         static string defaultName;
         static readonly Dictionary<string, (string form, int w, int l, bool land)> asked = new Dictionary<string, (string, int, int, bool)>();
 
-        static string DefaultPrinterName()
+        /// <summary>winspool's SetDefaultPrinter: this process's printing (AxfpSpread.PrintSheet) goes to that printer from now on.</summary>
+        public static bool SetDefaultPrinter(string printerName)
+        {
+            if (string.IsNullOrEmpty(printerName)) return false;
+            defaultName = printerName;
+            return true;
+        }
+
+        internal static string DefaultPrinterName()
         {
             if (defaultName == null)
                 try { defaultName = new PrinterSettings().PrinterName ?? ""; } catch (Exception) { defaultName = ""; }
