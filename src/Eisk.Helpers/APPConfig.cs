@@ -33,7 +33,7 @@ namespace Eisk.Helpers
         /// </summary>
         public string GetAppSetting(string key)
         {
-            KeyValueConfigurationElement element = config.AppSettings.Settings[key];
+            KeyValueConfigurationElement element = Current().AppSettings.Settings[key];
             return element == null || element.Value == null ? "" : element.Value;
         }
 
@@ -48,7 +48,7 @@ namespace Eisk.Helpers
         /// </summary>
         public string GetConnectionString(string name)
         {
-            ConnectionStringSettings settings = config.ConnectionStrings.ConnectionStrings[name];
+            ConnectionStringSettings settings = Current().ConnectionStrings.ConnectionStrings[name];
             if (settings == null)
             {
                 return "";
@@ -101,6 +101,18 @@ namespace Eisk.Helpers
             config = Open();
             ConfigurationManager.RefreshSection("appSettings");
             ConfigurationManager.RefreshSection("connectionStrings");
+        }
+
+        /// <summary>
+        /// 讀取用的設定檔: 本物件沒有未存的變更時重新讀入 (其他物件可能已存了新值, 如 fmMain 的自動備份預設值)
+        /// </summary>
+        private Configuration Current()
+        {
+            if (newAppSettings.Count == 0 && newConnectionStrings.Count == 0)
+            {
+                config = Open();
+            }
+            return config;
         }
 
         private static void SetAppSetting(Configuration target, string key, string value)
