@@ -614,7 +614,7 @@ namespace INVLite
 
                 EEF.SetComboBox_tblcode_Entry("sellptype", this.cboSellpType);
 
-                cboSellpType.SelectedValue = Convert.ToInt32(lso1.sellptype);
+                cboSellpType.SelectedValue = Convert.ToInt32(lso1.sellptype).ToString();
                 sssC.sellptype = Convert.ToInt32(lso1.sellptype);
 
                 this.PrimaryNo = lso1.sono;
