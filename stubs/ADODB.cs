@@ -1,11 +1,9 @@
 // Stand-in for Microsoft ActiveX Data Objects (ADODB interop), written from its callers in src/: Connection,
 // Recordset and Command over SQLite (System.Data.SQLite), and a plain in-memory Recordset (Fields.Append, Open,
-// AddNew, Fields[i].Value, Update, Move*) as Eisk.Helpers.ADODataTable.ConvertToRecordset builds one.
+// AddNew, Fields[i].Value, MoveFirst) as Eisk.Helpers.ADODataTable.ConvertToRecordset builds one.
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Configuration;
-using System.Data.Common;
 using System.Data.SQLite;
 using System.Reflection;
 
@@ -40,7 +38,7 @@ namespace ADODB
         {
             if (!string.IsNullOrEmpty(ConnectionString)) this.ConnectionString = ConnectionString;
             if (State == 1) return;
-            Db = new SQLiteConnection(ToSQLite(this.ConnectionString));
+            Db = new SQLiteConnection(this.ConnectionString);
             Db.Open();
         }
 
@@ -50,27 +48,6 @@ namespace ADODB
             Db.Close(); Db.Dispose(); Db = null;
         }
 
-        /// <summary>Maps an ADO/ODBC/OLE DB connection string to a System.Data.SQLite one: Data Source (or DBQ,
-        /// Database, FileName) names the file; a DSN is looked up among the config's connection strings.</summary>
-        internal static string ToSQLite(string ado)
-        {
-            var b = new DbConnectionStringBuilder();
-            try { b.ConnectionString = ado ?? ""; } catch (ArgumentException) { return ado; }
-            foreach (var k in new[] { "data source", "datasource", "dbq", "database", "filename" })
-                if (b.TryGetValue(k, out var v) && v != null && v.ToString() != "")
-                {
-                    var s = new DbConnectionStringBuilder { ["Data Source"] = v.ToString() };
-                    foreach (var extra in new[] { "password", "version", "read only", "journal mode" })
-                        if (b.TryGetValue(extra, out var e)) s[extra] = e;
-                    return s.ConnectionString;
-                }
-            if (b.TryGetValue("dsn", out var dsn))
-            {
-                var cs = ConfigurationManager.ConnectionStrings[dsn.ToString()];
-                if (cs != null && cs.ConnectionString != ado) return ToSQLite(cs.ConnectionString);
-            }
-            return ado;
-        }
     }
 
     public class ConnectionClass : Connection { }
@@ -146,8 +123,6 @@ namespace ADODB
         public object ActiveConnection { get; set; }
         public bool EOF => pos >= Rows.Count || Rows.Count == 0;
         public bool BOF => pos < 0 || Rows.Count == 0;
-        public int RecordCount => Rows.Count;
-        public int AbsolutePosition => EOF || BOF ? -1 : pos + 1;
 
         public void Open(object Source = null, object ActiveConnection = null,
             CursorTypeEnum CursorType = CursorTypeEnum.adOpenUnspecified,
@@ -157,15 +132,11 @@ namespace ADODB
             if (CursorType != CursorTypeEnum.adOpenUnspecified) this.CursorType = CursorType;
             if (LockType != LockTypeEnum.adLockUnspecified) this.LockType = LockType;
             if (ActiveConnection != null && !(ActiveConnection is Missing)) this.ActiveConnection = ActiveConnection;
-            string sql = Source is Command cmd ? cmd.CommandText : Source as string;
-            var conn = Source is Command c2 && c2.ActiveConnection != null ? c2.ActiveConnection : this.ActiveConnection;
-            if (!string.IsNullOrEmpty(sql))
+            if (Source is string sql && sql != "")
             {
-                Connection own = null;
-                if (conn is string cs) { own = new Connection(); own.Open(cs); conn = own; }
-                if (!(conn is Connection cn)) throw new InvalidOperationException("The connection cannot be used to perform this operation.");
+                var cn = (Connection)this.ActiveConnection;
                 if (cn.State == 0) cn.Open();
-                try { Load(cn.Db, sql); } finally { own?.Close(); }
+                Load(cn.Db, sql);
             }
             State = 1;
             pos = Rows.Count > 0 ? 0 : -1;
@@ -223,23 +194,9 @@ namespace ADODB
             for (int i = 0; i < row.Length; i++) row[i] = DBNull.Value;
             Rows.Add(row);
             pos = Rows.Count - 1;
-            SetValues(FieldList, Values);
-        }
-
-        public void Update(object Fields = null, object Values = null) => SetValues(Fields, Values);
-
-        void SetValues(object fields, object values)
-        {
-            if (fields == null || fields is Missing) return;
-            if (fields is Array fa && values is Array va)
-                for (int i = 0; i < fa.Length; i++) this.Fields[fa.GetValue(i)].Value = va.GetValue(i);
-            else this.Fields[fields].Value = values;
         }
 
         public void MoveFirst() => pos = Rows.Count > 0 ? 0 : -1;
-        public void MoveLast() => pos = Rows.Count - 1;
-        public void MoveNext() { if (pos < Rows.Count) pos++; }
-        public void MovePrevious() { if (pos >= 0) pos--; }
 
         public void Close()
         {

@@ -5,12 +5,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Eisk.BusinessLogicLayer;
-using Eisk.DataAccessLayer;
 using INVLite;
 using Xunit;
 
-// 議題 5 的表單: 供應商資料, 資料匯入, 變更密碼, 備份/還原; 以程式開啟它們的方式建立, 按其按鈕操作
+// 議題 5 的表單: 變更密碼, 備份/還原 (供應商資料見 MasterDataTests, 資料匯入見 SettingsTests); 以程式開啟它們的方式建立, 按其按鈕操作
 public class FormsTests
 {
     public FormsTests() { TestDb.Fresh(); }
@@ -47,19 +45,6 @@ public class FormsTests
 
     static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
 
-    // fmBaseData 的工具列按鈕
-    static void Toolbar(Form form, string button) { ((ToolStripItem)Field(form, button)).PerformClick(); }
-
-    // fmMain.ShowForm: new, MdiParent, Show
-    static Form ShowInMdi(Form form)
-    {
-        form.MdiParent = new Form { IsMdiContainer = true };
-        form.MdiParent.Show();
-        form.Show();
-        Application.DoEvents();
-        return form;
-    }
-
     static object Scalar(string db, string sql)
     {
         using (var cnn = new SQLiteConnection("data source=" + db))
@@ -67,53 +52,6 @@ public class FormsTests
             cnn.Open();
             using (var cmd = new SQLiteCommand(sql, cnn)) return cmd.ExecuteScalar();
         }
-    }
-
-    [Fact]
-    public void Supplier_SavedAndReadBack()
-    {
-        using (var boxes = new MessageBoxes())
-        {
-            Form form = ShowInMdi(new frmSupplier());
-            Toolbar(form, "btnAddNew");
-            Find<TextBox>(form, "txtName").Text = "大同五金";
-            Toolbar(form, "btnSaveChange");
-            form.MdiParent.Close();
-            Assert.Empty(boxes.Texts);
-        }
-        Assert.Equal("大同五金", new supplierBLL().GetAllsuppliers().Single().name);
-
-        Form again = ShowInMdi(new frmSupplier());
-        Assert.Equal("大同五金", Find<TextBox>(again, "txtName").Text);
-        again.MdiParent.Close();
-    }
-
-    [Fact]
-    public void ItemsImport_AddsRows_ReportsExistingBarcode()
-    {
-        Form form = ShowInMdi(new frmItemsImport());
-        var sss = Find<AxFPSpreadADO.AxfpSpread>(form, "sss");
-        string[][] rows = {
-            new[] { "螺絲", "M3 x 10", "2", "5", "6" },
-            new[] { "C1", "折扣", "0", "0", "0" },      // 已有的品名
-            new[] { "螺帽", "M3", "1", "3", "4" } };
-        for (int r = 0; r < rows.Length; r++)
-            for (int c = 0; c < 5; c++) sss.SetText(c + 1, r + 1, rows[r][c]);
-
-        using (var boxes = new MessageBoxes())
-        {
-            Find<Button>(form, "btnImport").PerformClick();
-            Assert.Contains("新增 2 筆", boxes.Texts.Single());
-            Assert.Contains("C1", boxes.Texts.Single());
-        }
-        var items = new DatabaseContext().items.ToList();
-        Assert.Single(items, i => i.barcode == "C1");
-        var screw = items.Single(i => i.barcode == "螺絲");
-        Assert.Equal("M3 x 10", screw.barcoded);
-        Assert.Equal(5m, screw.sellp1);
-        Assert.Equal(6m, screw.sellp2);
-        Assert.Equal(1m, items.Single(i => i.barcode == "螺帽").costp);
-        form.MdiParent.Close();
     }
 
     [Fact]

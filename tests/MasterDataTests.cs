@@ -20,10 +20,6 @@ public class MasterDataTests : IDisposable
     public MasterDataTests()
     {
         TestDb.Fresh();
-        // Program.db 只在第一次使用時開啟連線: 改連本測試的資料庫
-        var db = (DBInfo)typeof(fmMain).Assembly.GetType("INVLite.Program").GetField("db").GetValue(null);
-        db.Cnn.Close();
-        db.Open();
         timer.Tick += delegate
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())

@@ -22,10 +22,6 @@ public class ReportTests : IDisposable
     public ReportTests()
     {
         TestDb.Fresh();
-        // Program.db 只在第一次使用時開啟連線: 改連本測試的資料庫
-        var db = (DBInfo)typeof(fmMain).Assembly.GetType("INVLite.Program").GetField("db").GetValue(null);
-        db.Cnn.Close();
-        db.Open();
         Sql(@"insert into items (barcodeId, barcode, barcoded, unit) values (11, '螺絲', 'M3', '個'), (12, '螺帽', 'M4', '個');
 insert into so1 (sono, clientname, clientcontact, clienttel, agentname, orderdate, netamount, taxtype, taxrate, taxamt, amount, remark1) values
  (1, '大同', '王', '02-1111', '李', '2024-03-05 00:00:00', 100, 'Extra', 5, 5, 105, 'r1'),

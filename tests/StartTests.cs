@@ -25,10 +25,6 @@ public class StartTests : IDisposable
     public StartTests()
     {
         dir = TestDb.Fresh();
-        // Program.db 只在第一次使用時開啟連線: 改連本測試的資料庫
-        var db = (DBInfo)typeof(fmMain).Assembly.GetType("INVLite.Program").GetField("db").GetValue(null);
-        db.Cnn.Close();
-        db.Open();
         var config = new APPConfig();
         config.SetAppSetting("AutoBackupFolder", dir);
         config.Save();

@@ -20,6 +20,10 @@ static class TestDb
                 cnn.Open();
                 using (var cmd = new SQLiteCommand(schema, cnn)) cmd.ExecuteNonQuery();
             }
+        // Program.db 只在第一次使用時開啟連線: 改連本測試的資料庫
+        var db = (INVLite.DBInfo)typeof(INVLite.fmMain).Assembly.GetType("INVLite.Program").GetField("db").GetValue(null);
+        db.Cnn.Close();
+        db.Open();
         return dir;
     }
 }

@@ -20,9 +20,6 @@ public class TripleFormTests : IDisposable
     public TripleFormTests()
     {
         TestDb.Fresh();
-        var db = (DBInfo)typeof(fmMain).Assembly.GetType("INVLite.Program").GetField("db").GetValue(null);
-        db.Cnn.Close();                           // Program.db 只開一次: 改連本測試的資料庫
-        db.Open();
         Sql("insert into items (barcode, barcoded, unit, sellp1, sellp2, costp) values ('A001', '螺絲 M3', 'PCS', 10, 8, 1), ('B002', '螺帽 M3', 'PCS', 25, 20, 1), ('C003', '墊片', 'PCS', 5, 4, 1);" +
             "insert into client (name, address, phone, contact) values ('大同五金', '台北市中山路1號', '02-1234567', '王先生');");
         timer.Tick += delegate

@@ -66,11 +66,6 @@ namespace Eisk.BusinessLogicLayer
 			}
             return _DatabaseContext.clients.FirstOrDefault(client => client.clientcode == clientcode);
         }
-        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]
-        public List<client> GetAllclients()
-        {
-			return _DatabaseContext.clients.ToList();
-		}
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public List<client> GetAllclientsPaged(string orderBy = null, int startRowIndex = 0, int maximumRows = 0)
         {
@@ -139,45 +134,6 @@ namespace Eisk.BusinessLogicLayer
             _DatabaseContext.ObjectStateManager.ChangeObjectState(updatedclient, System.Data.EntityState.Modified);
             if (_DatabaseContext.SaveChanges() == 0)
                                throw new DataNotUpdatedException("No client updated!");
-        }
-        #endregion 		
-		#region Delete Methods
-        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Delete, true)]
-        public void Deleteclient(client clientToBeDeleted)
-        {
-			if (clientToBeDeleted == null)
-                throw new System.ArgumentNullException("clientToBeDeleted");
-			if (clientToBeDeleted.clientcode.IsInvalidKey())
-			{
-				BusinessLayerHelper.ThrowErrorForInvalidDataKey("clientcode");
-			}
-			if (clientToBeDeleted.EntityState == EntityState.Detached)
-			{
-				_DatabaseContext.clients.Attach(clientToBeDeleted);
-			}
-			_DatabaseContext.clients.DeleteObject(clientToBeDeleted);
-            if (_DatabaseContext.SaveChanges() == 0)
-				throw new DataNotUpdatedException("No client deleted!");
-        }
-        public void Deleteclients(List<long> clientcodesToDelete)
-        {
-            foreach (var clientcode in clientcodesToDelete)
-            {
-				if (clientcode.IsInvalidKey())
-				{
-					BusinessLayerHelper.ThrowErrorForInvalidDataKey("clientcode");
-				}
-            }
-            List<client> clientsToDelete = new List<client>();
-			foreach (var clientcode in clientcodesToDelete)
-            {
-                var clientToDelete = new client { clientcode = clientcode };
-				_DatabaseContext.clients.Attach(clientToDelete);
-                _DatabaseContext.clients.DeleteObject(clientToDelete);
-                clientsToDelete.Add(clientToDelete);
-            }
-            if (_DatabaseContext.SaveChanges() != clientcodesToDelete.Count)
-                throw new DataNotUpdatedException("One or more client records have not been deleted.");
         }
         #endregion 		
     }
