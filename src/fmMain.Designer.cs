@@ -80,6 +80,7 @@ namespace INVLite
             this.m0FrmClient,
             this.m0FrmItemsImport,
             this.m0FrmCorpSetting,
+            this.m1FrmPWChange,
             this.ttAdmin,
             this.m1Close});
             this.MenuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -233,7 +234,6 @@ namespace INVLite
             // ttAdmin
             // 
             this.ttAdmin.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.m1FrmPWChange,
             this.m1About});
             this.ttAdmin.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.ttAdmin.Margin = new System.Windows.Forms.Padding(0, 0, 0, -6);
@@ -249,6 +249,8 @@ namespace INVLite
             this.m1About.Text = "&About";
             this.m1About.Visible = false;
             this.m1About.Click += new System.EventHandler(this.m1About_Click);
+            this.m1FrmPWChange.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.m1FrmPWChange.Margin = new System.Windows.Forms.Padding(0, 0, 0, -6);
             this.m1FrmPWChange.Name = "m1FrmPWChange";
             this.m1FrmPWChange.Text = "變更密碼";
             this.m1FrmPWChange.Click += new System.EventHandler(this.m1FrmPWChange_Click);

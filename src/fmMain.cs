@@ -329,8 +329,8 @@ namespace INVLite
                 TabPage tp = new TabPage(ActiveMdiChild.Text);
                 tp.Text += "      ";
                 tp.Tag = ActiveMdiChild;
-                tp.Parent = tabForms;
                 ActiveMdiChild.Tag = tp;
+                tp.Parent = tabForms;
                 tabForms.SelectedTab = tp;
                 ActiveMdiChild.FormClosed += new FormClosedEventHandler(ActiveMdiChild_FormClosed);
             }
@@ -381,9 +381,10 @@ namespace INVLite
                     }
                     newform.Text = newform.Text;
                     newform.MdiParent = this;
+                    newform.Location = new Point(0, 0);
+                    newform.WindowState = FormWindowState.Maximized;
                     newform.Show();
 
-                    newform.Location = new Point(0, 0);
                     this.Cursor = Cursors.Default;
                 }
                 else

@@ -31,7 +31,7 @@ insert into so1 (sono, clientname, clientcontact, clienttel, agentname, orderdat
  (5, '大同', '王', '02-1111', '李', '2024-04-02 00:00:00', 500, 'Extra', 5, 25, 525, 'r5'),
  (6, 'O''Neil', 'Bob', '04-3333', '李', '2024-03-10 00:00:00', 50, 'Zero', 0, 0, 50, 'r6');
 insert into so2 (sono, seq, barcodeId, barcode, qty, price, amount) values
- (1, 1, 11, '螺絲', 10, 10, 100), (2, 1, 12, '螺帽', 10, 20, 200), (3, 1, 11, '螺絲', 10, 10, 100), (3, 2, 12, '螺帽', 10, 20, 200),
+ (1, 1, 11, '螺絲', 9, 10, 90), (2, 1, 12, '螺帽', 10, 20, 200), (3, 1, 11, '螺絲', 10, 10, 100), (3, 2, 12, '螺帽', 10, 20, 200),
  (4, 1, 12, '螺帽', 20, 20, 400), (5, 1, 11, '螺絲', 50, 10, 500), (6, 1, 11, '螺絲', 5, 10, 50);");
 
         timer.Tick += delegate
@@ -129,7 +129,7 @@ insert into so2 (sono, seq, barcodeId, barcode, qty, price, amount) values
         Assert.Equal("$420", ((TextBox)Field(form, "txtAmount")).Text);
         Assert.Equal(new[] { "螺絲", "螺帽" }, Column("ss2", 3));                 // 第一筆 (No. 3) 的明細
         Assert.Equal(new[] { "1", "3", "3" }, Column("ss3", 1));                   // 報表明細: 每張單的每一品項
-        Assert.Equal(new[] { "5", "5", "10" }, Column("ss3", 9));                  // 外加稅 = 金額 x 5%
+        Assert.Equal(new[] { "5", "5", "10" }, Column("ss3", 9));                  // 外加稅 = 金額 x 5% (90 x 5% = 4.5)
 
         Toolbar("btnPrint");
         Assert.True(((GroupBox)Field(form, "grpPrinting")).Visible);
@@ -141,10 +141,10 @@ insert into so2 (sono, seq, barcodeId, barcode, qty, price, amount) values
         Assert.Equal("1", previewRows[3][0]);
         Assert.False(((GroupBox)Field(form, "grpPrinting")).Visible);
 
-        saveAs = Path.Combine(Environment.CurrentDirectory, "report.xls");
+        saveAs = Path.Combine(Environment.CurrentDirectory, "report");   // 存檔對話框加上 .xls
         Toolbar("btnExcel");
         HSSFWorkbook book;
-        using (var file = File.OpenRead(saveAs)) book = new HSSFWorkbook(file);
+        using (var file = File.OpenRead(saveAs + ".xls")) book = new HSSFWorkbook(file);
         var sheet = book.GetSheetAt(0);
         Func<int, string[]> row = r => Enumerable.Range(0, 6).Select(c => sheet.GetRow(r)?.GetCell(c)?.ToString() ?? "").ToArray();
         Assert.Equal("客戶名稱: 大同", row(0)[0]);

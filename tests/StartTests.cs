@@ -131,7 +131,12 @@ public class StartTests : IDisposable
         Assert.False(Item(fm, "m1FrmClient").Enabled);
         Assert.True(Item(fm, "m1FrmItems").Enabled);
         Assert.True(Item(fm, "m1FrmSupplier").Enabled);
-        Assert.Single(fm.MdiChildren.OfType<frmTripleForm>());
+        fm.MdiChildren.OfType<frmTripleForm>().Single().Close();   // F10 後再從選單開三聯單: 一個頁籤, 最大化, 看得到 F 鍵列
+        ((ToolStripMenuItem)Item(fm, "m0FrmTripleForm")).PerformClick();
+        Form triple = fm.MdiChildren.OfType<frmTripleForm>().Single();
+        Control bar = triple.Controls.Find("BaseDataBindingNavigator", true)[0], mdi = fm.Controls.OfType<MdiClient>().Single();
+        Assert.Equal(FormWindowState.Maximized, triple.WindowState);
+        Assert.True(mdi.RectangleToScreen(mdi.ClientRectangle).Contains(bar.RectangleToScreen(bar.ClientRectangle)));
         ((ToolStripMenuItem)Item(fm, "m0FrmItems")).PerformClick();   // 每個開啟的表單一個頁籤
         Assert.Equal(new[] { "三聯單", "品名資料設定" }, fm.tabForms.TabPages.Cast<TabPage>().Select(p => p.Text.Trim()));
         Assert.True(File.Exists(Path.Combine(dir, "INVLiteDataAutoBK" + DateTime.Now.ToString("yyyy-MM-dd") + ".gz")));

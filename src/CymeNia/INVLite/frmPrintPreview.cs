@@ -307,7 +307,7 @@ namespace INVLite
         private void DoPreviewExcel()
          {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.Filter = "XLS|*xls;";
+            saveFileDialog1.Filter = "XLS|*.xls";
             saveFileDialog1.DefaultExt = "xls";
             saveFileDialog1.AddExtension = true;
             if (ExportFileName.IndexOf("-") > 0)

@@ -1521,7 +1521,7 @@ namespace INVLite
             bool isRowPageBreak = true) 
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "XLS|*xls;";
+            saveFileDialog.Filter = "XLS|*.xls";
             saveFileDialog.DefaultExt = "xls";
             saveFileDialog.AddExtension = true;
             saveFileDialog.FileName = ReportName.Replace(":", "").Replace("/", "-");

@@ -314,7 +314,7 @@ namespace INVLite
         public void Dosss_SaveToExcel(AxFPSpreadADO.AxfpSpread sss, AxFPSpreadADO.AxfpSpread sse, string title = "", string filename = "")
         {
             SaveFileDialog SaveDialog = new SaveFileDialog();
-            SaveDialog.Filter = "XLS|*xls;";
+            SaveDialog.Filter = "XLS|*.xls";
             SaveDialog.DefaultExt = "xls";
             SaveDialog.AddExtension = true;
             SaveDialog.FileName = filename;

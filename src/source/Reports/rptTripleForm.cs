@@ -622,7 +622,7 @@ namespace INVLite
                 sql = "";
                 sql += " select a.sono, a.clientname, a.clientcontact, replace(substr(orderdate,1,10),'-','/')  as orderdate, ";
                 sql += " c.barcode, c.barcoded, c.unit as unitd, b.lcdisc, b.qty, b.price, b.amount, ";
-                sql += " case when a.taxtype = 'Extra' then b.amount * a.taxrate / 100 else 0 end as taxamt, b.remark ";
+                sql += " case when a.taxtype = 'Extra' then b.amount * a.taxrate / 100.0 else 0 end as taxamt, b.remark ";
                 sql += " from so1 a ";
                 sql += " left join so2 b on a.sono = b.sono ";
                 sql += " left join items c on b.barcodeId = c.barcodeId ";

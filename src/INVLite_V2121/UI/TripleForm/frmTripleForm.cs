@@ -55,8 +55,6 @@ namespace INVLite
 
             groupInfo.Width = 0;
             groupInfo.Height = 0;
-
-            this.Show();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
