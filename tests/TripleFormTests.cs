@@ -73,12 +73,13 @@ public class TripleFormTests : IDisposable
     static void Click(Control c) { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty }); }
     static void Toolbar(Form form, string button) { Ctl<ToolStripItem>(form, button).PerformClick(); Application.DoEvents(); }
 
-    // fmMain.ShowForm (開始時在 fmMain_Load 中): new, MdiParent, Show
+    // fmMain.ShowForm (開始時在 fmMain_Load 中): new, MdiParent, 最大化, Show
     static frmTripleForm Open()
     {
         var mdi = new Form { IsMdiContainer = true };
         var form = new frmTripleForm();
         form.MdiParent = mdi;
+        form.WindowState = FormWindowState.Maximized;
         form.Show();
         mdi.Show();
         Application.DoEvents();
