@@ -637,7 +637,7 @@ namespace INVLite
                     TmpEiskclient = Eiskclient.GetclientByclientcode(this.PrimaryID);
                 }
 
-                string timenow = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff");
+                string timenow = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
                 long LoginPID = INVLite.UserInfo.LoginUserCode;
 
                 TmpEiskclient.name = (txtName.Text.TrimEnd());
@@ -651,7 +651,7 @@ namespace INVLite
                 if (TBStatus == 1)
                 {
                     TmpEiskclient.createdby = (LoginPID);
-                    TmpEiskclient.created = (DateTime.Parse(timenow));
+                    TmpEiskclient.created = (DateTime.Parse(timenow, System.Globalization.CultureInfo.InvariantCulture));
 
                     PrimaryID = Eiskclient.CreateNewclient(TmpEiskclient);
                     idTextBox.Text = PrimaryID.ToString();
@@ -660,7 +660,7 @@ namespace INVLite
                 else
                 {
                     TmpEiskclient.updatedby = (LoginPID);
-                    TmpEiskclient.updated = (DateTime.Parse(timenow));
+                    TmpEiskclient.updated = (DateTime.Parse(timenow, System.Globalization.CultureInfo.InvariantCulture));
                     Eiskclient.Updateclient(TmpEiskclient);
                 }
                 return true;

@@ -115,7 +115,7 @@ namespace INVLite
                 this.Text = string.Format("三聯勝 v{0}", thePathToTheDocument); 
 
             }
-            catch (Exception){}
+            catch (Exception ex) { EEF.TryCatch(ex, "fmMain_Load"); }
         }
 
 
@@ -436,7 +436,7 @@ namespace INVLite
                     {
                         for (int n = 0; n < MdiChildren.Length; n++)
                         {
-                            if (tabForms.SelectedTab.Tag.ToString().ToLower().Contains(MdiChildren[n].Name.ToLower()))
+                            if (tabForms.TabPages[i].Tag == MdiChildren[n])
                             {
                                 MdiChildren[n].Dispose();
                                 tabForms.TabPages.RemoveAt(i);

@@ -92,7 +92,8 @@ namespace AxFPSpreadADO
                             int r2 = Math.Min(lastRow, r + kv.Value.Height - 1), c2 = Math.Min(sh.MaxCols, kv.Key + kv.Value.Width - 1);
                             if (r2 > r || c2 > kv.Key) ws.AddMergedRegion(new CellRangeAddress(r - 1, r2 - 1, kv.Key - 1, c2 - 1));
                         }
-                using (var fs = new FileStream(fileName, FileMode.Create, FileAccess.Write)) wb.Write(fs);
+                try { using (var fs = new FileStream(fileName, FileMode.Create, FileAccess.Write)) wb.Write(fs); }
+                catch (Exception e) when (e is IOException || e is UnauthorizedAccessException) { return false; }   // as FarPoint: false when the file cannot be written
                 wb.Close();
             }
             return true;

@@ -150,4 +150,36 @@ public class BaseTests
             form.Close();
         }
     }
+
+    [Fact]
+    public void ScreenParts_UnderLineOff_FrameWithoutParent_NewRowStyled()
+    {
+        using (var form = new Form())
+        {
+            var box = new TextBoxUnderLine { BorderStyle = BorderStyle.None };   // 沒有設 UnderLine: 畫面繪製後仍為 false
+            var sss = new AxFPSpreadADO.AxfpSpread { MaxCols = 8, MaxRows = 0 };
+            form.Controls.Add(box);
+            form.Controls.Add(sss);
+            form.Show();
+            box.Refresh();
+            Application.DoEvents();
+            Assert.False(box.UnderLine);
+            using (var panel = new PnlInputFrameBorderAll()) Assert.NotEqual(IntPtr.Zero, panel.Handle);   // 沒有 Parent 時收到訊息
+
+            EEF("DoGridNewRow", sss, 1, DoGridNewRowType.Append, "SO");   // 預設來源 SO: 新列的格式與鎖定
+            sss.Col = 2; sss.Row = 1;
+            Assert.True(sss.Lock);
+            sss.Col = 5;
+            Assert.Equal(FPSpreadADO.CellTypeConstants.CellTypeNumber, sss.CellType);
+        }
+    }
+
+    [Fact]
+    public void SqlWhereMaster_ClientTypedOrChosen()
+    {
+        var txt = new TextBox { Text = "大同" };   // 打字而未從查詢視窗選: Tag 為 null
+        Assert.Equal(" and a.clientcode in (select clientcode from client where name = '大同')", new EEBaseFunction().GetSqlWhereMaster("client", txt, "a", "ALL"));
+        txt.Tag = "3";
+        Assert.Equal(" and a.clientcode = '3'", new EEBaseFunction().GetSqlWhereMaster("client", txt, "a", "ALL"));
+    }
 }

@@ -56,6 +56,8 @@ public class DataLayerTests
         Assert.Equal("零售", new tblcodeBLL().GetItemByCValue("sellptype", "2").cname);
         Assert.Equal("批發", new tblcodeBLL().GetItemByType("sellptype").cname);
         Assert.NotNull(new DatabaseContext().items.FirstOrDefault(E => E.barcode == "C1"));
+        Assert.True(new itemBLL().GetIsItemExist("c1"));   // 客戶資料是空的
+        Assert.False(new itemBLL().GetIsItemExist("NONE"));
     }
 
     [Fact]
@@ -135,6 +137,7 @@ public class DataLayerTests
         int n = new so1BLL().GetTotalCountForAllso1();
         Assert.Equal(s2, new so1BLL().GetAllso1Paged("sono", n - 1, 1)[0].sono);
         Assert.Equal(s1, new so1BLL().GetAllso1Paged("orderdate desc", 1, 1)[0].sono);
+        Assert.Equal(new[] { s1, s2 }, new so1BLL().GetAllso1Paged().Select(x => x.sono).ToArray());   // 不限筆數
 
         var r = new so1BLL().Getso1Bysono(s1);
         Assert.Equal(105m, r.amount);
@@ -173,7 +176,16 @@ public class DataLayerTests
             Assert.Equal(k[k.Length - 1], (long)Call(kv.Key, "GetLastId"));
             Assert.Equal(k[1], (long)Call(kv.Key, "GetNextId", k[0]));
             Assert.Equal(k[k.Length - 2], (long)Call(kv.Key, "GetPriorId", k[k.Length - 1]));
+            Assert.Null(Call(kv.Key, "GetNextId", k[k.Length - 1]));   // 最後一筆之後, 第一筆之前: 沒有 (fmBaseData 不移動)
+            Assert.Null(Call(kv.Key, "GetPriorId", k[0]));
         }
+        foreach (string bll in new[] { "so2BLL", "tblcodeBLL", "userBLL", "userauthorityBLL", "programBLL" })
+        {
+            Assert.Null(Call(bll, "GetNextId", long.MaxValue));
+            Assert.Null(Call(bll, "GetPriorId", 0L));
+        }
+        Assert.Null(new userBLL().GetNextId_Custom(int.MaxValue));
+        Assert.Null(new userBLL().GetPriorId_Custom(0));
         Assert.Equal("S2", new supplierBLL().GetsupplierBysuppcode(p2).name);
         Assert.Equal(p1, new supplierBLL().GetItemByStartsWithName("S").suppcode);
         var sb = new supplierBLL();

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,6 +18,12 @@ public class MasterDataTests : IDisposable
     readonly List<string> shown = new List<string>();
     readonly Timer timer = new Timer { Interval = 50 };
     Action<Form> onQuery;   // 查詢視窗 (FrmQry) 出現時的使用者操作
+    string saveAs;          // 存檔對話框輸入的檔名
+    readonly CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+    // 設定的語系 (Properties.Settings.Language): 表單開啟時以它設定執行緒的文化特性
+    static readonly System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)
+        typeof(fmMain).Assembly.GetType("INVLite.Properties.Settings").GetProperty("Default").GetValue(null);
+    readonly object language = settings["Language"];
 
     public MasterDataTests()
     {
@@ -36,12 +44,17 @@ public class MasterDataTests : IDisposable
                     onQuery = null;
                     act(f);
                 }
+                else if (f.GetType().Name == "DialogForm" && Field(f, "owner") is SaveFileDialog dialog)
+                {
+                    ((ComboBox)Field(dialog, "fileNameComboBox")).Text = saveAs;
+                    ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                }
             }
         };
         timer.Start();
     }
 
-    public void Dispose() { timer.Dispose(); }
+    public void Dispose() { timer.Dispose(); settings["Language"] = language; System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
 
     static object Field(object o, string name)
     {
@@ -111,6 +124,7 @@ public class MasterDataTests : IDisposable
     [Fact]
     public void Items_AddTwo_Browse_Edit()
     {
+        settings["Language"] = "en-GB";   // 日在月前的語系
         Form f = Open("frmItems");
         Key(f, Keys.F1);
         Fill(f, "txtBarcode", "螺絲", "txtDesc", "M3 x 10", "txtCost", "2.5", "txSellp1", "5", "txSellp2", "6");
@@ -131,6 +145,8 @@ public class MasterDataTests : IDisposable
         Browse(f, 1);
         Assert.Equal("螺帽", Box(f, "txtBarcode").Text);
         Assert.Equal(new[] { "螺絲|7" }, Rows("select barcode, sellp2 from items where updated is not null"));
+        string today = DateTime.UtcNow.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);   // 資料庫的今天 (UTC)
+        Assert.Equal(new[] { today + "|" + today, today + "|" }, Rows("select date(created), ifnull(date(updated), '') from items where barcodeId > 2"));
         Assert.Empty(shown);
         f.MdiParent.Close();
     }
@@ -138,6 +154,7 @@ public class MasterDataTests : IDisposable
     [Fact]
     public void Clients_AddTwo_Browse_Edit()
     {
+        settings["Language"] = "en-GB";
         Form f = Open("frmClient");
         Key(f, Keys.F1);
         Fill(f, "txtName", "大同行", "txtPhone", "02-1234", "txtContact", "王先生");
@@ -157,6 +174,8 @@ public class MasterDataTests : IDisposable
         Browse(f, 1);
         Assert.Equal("三洋行", Box(f, "txtName").Text);
         Assert.Equal(new[] { "大同行|02-9999" }, Rows("select name, phone from client where updated is not null"));
+        string today = DateTime.UtcNow.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+        Assert.Equal(new[] { today + "|" + today, today + "|" }, Rows("select date(created), ifnull(date(updated), '') from client"));
         Assert.Empty(shown);
         f.MdiParent.Close();
     }
@@ -246,18 +265,32 @@ public class MasterDataTests : IDisposable
         }
         Assert.Equal("乙行", Box(f, "txtName").Text);
         var lists = new List<string>();
+        saveAs = Path.Combine(Environment.CurrentDirectory, "qry");
+        Directory.CreateDirectory(saveAs + ".xls");   // 匯出 Excel: 同名的是資料夾, 寫不進去
         onQuery = q =>
         {
             var ss = (AxfpSpread)q.Controls.Find("ss", true).Single();
-            lists.Add(string.Join(",", Enumerable.Range(1, ss.MaxRows).Select(r => { ss.Col = 2; ss.Row = r; return ss.Text; })));
-            Click(ss, 2, 2, true);   // 雙擊 甲行
+            Action list = () => lists.Add(string.Join(",", Enumerable.Range(1, ss.MaxRows).Select(r => { ss.Col = 2; ss.Row = r; return ss.Text; })));
+            list();
+            foreach (char ch in "乙\b")   // 名稱打 乙 只列出乙行, 倒退鍵後全部列出
+            {
+                typeof(FrmQry).GetMethod("ss_KeyPressEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(q, new object[] { ss, new _DSpreadEvents_KeyPressEvent((short)ch) });
+                var worker = (System.ComponentModel.BackgroundWorker)Field(q, "backgroundWorker1");
+                for (int i = 0; i < 400 && worker.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+                list();
+            }
+            q.BeginInvoke((Action)(() =>   // 計時器處理完這次再開存檔對話框
+            {
+                ((Button)Field(q, "btnExcel")).PerformClick();
+                Click(ss, 2, 2, true);   // 雙擊 甲行
+            }));
         };
         // F4 (fmBaseData.btnSearch_Click) 以表單的 TableName ("clients") 開啟查詢視窗
         typeof(fmBaseData).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-        Assert.Equal(new[] { "乙行,甲行" }, lists);
+        Assert.Equal(new[] { "乙行,甲行", "乙行", "乙行,甲行" }, lists);
         Assert.Equal("甲行", Box(f, "txtName").Text);
         Assert.Equal("1", Box(f, "idTextBox").Text);
-        Assert.Empty(shown);
+        Assert.Equal(new[] { "Excel file not saved." }, shown.Where(s => s.StartsWith("Excel")));
         f.MdiParent.Close();
     }
 }

@@ -46,6 +46,7 @@ insert into so2 (sono, seq, barcodeId, barcode, qty, price, amount) values
                 else if (f is frmPrintPreview preview)
                 {
                     previewName = preview.ReportName;
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field(preview, "btnLegal"), new object[] { EventArgs.Empty });   // 這裡的印表機沒有 Legal 紙張
                     for (int r = 1; r <= preview.ssp.MaxRows; r++)
                         previewRows.Add(Enumerable.Range(1, preview.ssp.MaxCols).Select(c => Cell(preview.ssp, c, r)).ToArray());
                     ((Button)Field(preview, "btnClose")).PerformClick();
@@ -194,7 +195,8 @@ insert into so2 (sono, seq, barcodeId, barcode, qty, price, amount) values
         Query("2024/03/31", "2024/03/01");
         Query("", "2024/03/31");
         Query("2024/03/01", "");
-        Assert.Equal(new[] { "查無資料.", "'Date From' can not greater then 'Date To'", "'Date From' is Empty", "'Date To' is Empty" }, shown);
+        Query("2024/03/", "2024/03/31");
+        Assert.Equal(new[] { "查無資料.", "'Date From' can not greater then 'Date To'", "'Date From' is Empty", "'Date To' is Empty", "'Date From' is not a date" }, shown);
         Assert.Equal(0, Grid("ss1").MaxRows);
     }
 }

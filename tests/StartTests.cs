@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,6 +21,7 @@ public class StartTests : IDisposable
     Queue<string[]> attempts = new Queue<string[]>(new[] { new[] { "ADMIN", "ADMIN168" } });
     DialogResult answer = DialogResult.Yes;
     bool waiting;
+    string firstShown;   // 登入畫面第一次出現時帶出的帳號|密碼
     Timer timer;
 
     public StartTests()
@@ -88,6 +90,7 @@ public class StartTests : IDisposable
                 {
                     waiting = true;
                     var next = attempts.Count > 0 ? attempts.Dequeue() : null;
+                    if (firstShown == null) firstShown = f.Controls.Find("txtLoginName", true)[0].Text + "|" + f.Controls.Find("txtPasswordCode", true)[0].Text;
                     f.BeginInvoke((Action)(() =>
                     {
                         if (next == null) { Click(f, "btnCancel"); return; }
@@ -119,14 +122,22 @@ public class StartTests : IDisposable
     [Fact]
     public void StartUp_LogsInSetsRightsBacksUpOpensTripleFormWithTabs()
     {
-        Sql("update userauthority set runflag = 0 where programid = (select id from programs where programcode = 'FrmClient')");
+        // AMY 不可執行客戶資料, 沒有公司設定的權限列; 管理者的權限被改掉: 登入畫面補上缺的權限列 (不可執行), 管理者全部可執行
+        Sql("insert into users (loginname, name, passw, stopuse) values ('AMY', 'Amy', 'AMY1', 0);" +
+            "insert into userauthority (usercode, programid, runflag) select u.usercode, p.id, p.programcode <> 'FrmClient' from users u, programs p" +
+            " where u.loginname = 'AMY' and p.programcode <> 'FrmCorpSetting';" +
+            "update userauthority set runflag = 0 where usercode = (select usercode from users where loginname = 'ADMIN')");
+        attempts = new Queue<string[]>(new[] { new[] { "AMY", "AMY1" } });
         string old = Path.Combine(dir, "INVLiteDataAutoBK2000-01-01.gz");
         File.WriteAllText(old, "");
 
         fmMain fm = Start();
 
         Assert.True(fmMain.FPowerCheck);
-        Assert.Equal("ADMIN", fmMain.FUserLogin);
+        Assert.Equal("AMY", fmMain.FUserLogin);
+        Assert.Equal(new[] { "0" }, Rows("select a.runflag from userauthority a, users u, programs p where a.usercode = u.usercode and a.programid = p.id" +
+            " and u.loginname = 'AMY' and p.programcode = 'FrmCorpSetting'"));
+        Assert.Equal(new[] { "0" }, Rows("select count(*) from userauthority where runflag <> 1 and usercode = (select usercode from users where loginname = 'ADMIN')"));
         Assert.StartsWith("三聯勝 v" + typeof(fmMain).Assembly.GetName().Version, fm.Text);   // Mono 在後面加上最大化子視窗的標題
         Assert.False(Item(fm, "m1FrmClient").Enabled);
         Assert.True(Item(fm, "m1FrmItems").Enabled);
@@ -139,6 +150,12 @@ public class StartTests : IDisposable
         Assert.True(mdi.RectangleToScreen(mdi.ClientRectangle).Contains(bar.RectangleToScreen(bar.ClientRectangle)));
         ((ToolStripMenuItem)Item(fm, "m0FrmItems")).PerformClick();   // 每個開啟的表單一個頁籤
         Assert.Equal(new[] { "三聯單", "品名資料設定" }, fm.tabForms.TabPages.Cast<TabPage>().Select(p => p.Text.Trim()));
+        ((ToolStripMenuItem)Item(fm, "m0FrmItemsImport")).PerformClick();   // 資料匯入 (frmItemsImport) 在作用中, 按三聯單頁籤的 x
+        Rectangle tab = fm.tabForms.GetTabRect(0);
+        typeof(fmMain).GetMethod("tabForms_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(fm, new object[] { fm.tabForms, new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 8, tab.Top + 6, 0) });
+        Assert.Equal(new[] { "品名資料設定", "資料匯入" }, fm.tabForms.TabPages.Cast<TabPage>().Select(p => p.Text.Trim()));
+        Assert.Equal(new[] { "frmItems", "frmItemsImport" }, fm.MdiChildren.Where(f => !f.IsDisposed).Select(f => f.Name).OrderBy(n => n));
         Assert.True(File.Exists(Path.Combine(dir, "INVLiteDataAutoBK" + DateTime.Now.ToString("yyyy-MM-dd") + ".gz")));
         Assert.False(File.Exists(old));
         fm.Close();
@@ -149,11 +166,20 @@ public class StartTests : IDisposable
     {
         Sql("insert into users (loginname, name, passw, stopuse) values ('STOP', 'STOP', 'STOP1', 1)");
         attempts = new Queue<string[]>(new[] { new[] { "ADMIN", "WRONG" }, new[] { "STOP", "STOP1" }, new[] { "ADMIN", "ADMIN168" } });
+        Sql("delete from users where loginname = 'ADMIN'");   // 登入畫面建立預設的管理者與其權限
+        Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+        config.AppSettings.Settings.Remove("LatestUser");
+        config.Save(ConfigurationSaveMode.Modified);
+        ConfigurationManager.RefreshSection("appSettings");
         Drive();
 
         using (var login = new fmLogin()) login.ShowDialog();
 
+        Assert.Equal("ADMIN|", firstShown);   // 沒有上次的使用者: 帶出帳號, 不帶密碼
         Assert.Equal(new[] { "Login Name or Password Error！", "Login Name StopUse！" }, shown);
+        Assert.Equal(new[] { "1|1" }, Rows("select min(a.runflag) || '|' || (count(*) = (select count(*) from programs)) from userauthority a, users u" +
+            " where a.usercode = u.usercode and u.loginname = 'ADMIN'"));
+        Assert.False(new Eisk.BusinessLogicLayer.userBLL().GetUserByLoginName("ADMIN").stopuse);
         Assert.True(fmMain.FPowerCheck);
         Assert.Equal("ADMIN", fmMain.FUserLogin);
         Assert.Equal(new[] { "Fail: Login Name or Password Error.", "Fail: Login account is StopUse.", "" },

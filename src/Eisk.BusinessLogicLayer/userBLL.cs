@@ -49,14 +49,14 @@ namespace Eisk.BusinessLogicLayer
             return _DatabaseContext.users.Where(user => user.stopuse == false).Max(user => user.usercode);
         }
 
-        public long GetNextId_Custom(int usercode)
+        public long? GetNextId_Custom(int usercode)
         {
-            return _DatabaseContext.users.OrderBy(user => user.usercode).Where(user => user.stopuse == false).FirstOrDefault(user => user.usercode > usercode).usercode;
+            return _DatabaseContext.users.OrderBy(user => user.usercode).Where(user => user.stopuse == false).FirstOrDefault(user => user.usercode > usercode)?.usercode;
         }
 
-        public long GetPriorId_Custom(int usercode)
+        public long? GetPriorId_Custom(int usercode)
         {
-            return _DatabaseContext.users.OrderByDescending(user => user.usercode).Where(user => user.stopuse == false).FirstOrDefault(user => user.usercode < usercode).usercode;
+            return _DatabaseContext.users.OrderByDescending(user => user.usercode).Where(user => user.stopuse == false).FirstOrDefault(user => user.usercode < usercode)?.usercode;
         }
         
 
@@ -112,7 +112,7 @@ namespace Eisk.BusinessLogicLayer
             if (maximumRows < 0)
                 throw new ArgumentOutOfRangeException("maximumRows");
 
-            return _DatabaseContext.users.DynamicOrderBy(orderBy).Select(user => user).Skip(startRowIndex).Take(maximumRows).ToList();
+            return _DatabaseContext.users.DynamicOrderBy(orderBy).Select(user => user).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
 
         }
     
@@ -136,14 +136,14 @@ namespace Eisk.BusinessLogicLayer
             return _DatabaseContext.users.Max(user => user.usercode);
         }
     
-        public long GetNextId(long usercode)
+        public long? GetNextId(long usercode)
         {
-            return _DatabaseContext.users.OrderBy(user => user.usercode).FirstOrDefault(user => user.usercode > usercode).usercode;
+            return _DatabaseContext.users.OrderBy(user => user.usercode).FirstOrDefault(user => user.usercode > usercode)?.usercode;
         }
     
-        public long GetPriorId(long usercode)
+        public long? GetPriorId(long usercode)
         {
-            return _DatabaseContext.users.OrderByDescending(user => user.usercode).FirstOrDefault(user => user.usercode < usercode).usercode;
+            return _DatabaseContext.users.OrderByDescending(user => user.usercode).FirstOrDefault(user => user.usercode < usercode)?.usercode;
         }
         
         [DataObjectMethod(DataObjectMethodType.Insert, true)]

@@ -34,7 +34,6 @@ namespace INVLite
             {
                 if (BorderStyle == BorderStyle.None )
                 {
-                    m_underLine = true;
                     if (m_underLine)
                     {
                         var borders = new Rectangle(Point.Empty, Size);

@@ -750,9 +750,11 @@ namespace INVLite
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
+            // search 讀寫畫面 (ss, lblDBCol, txtInput), 須在建立畫面的執行緒執行; keyword 為 null 時查 txtInput 的內容
+            Func<string, bool> searchOnUI = keyword => (bool)Invoke(new Func<bool>(() => search(keyword ?? txtInput.Text, "")));
             try
             {
-                if (!search(txtInput.Text, ""))
+                if (!searchOnUI(null))
                 {
                     Action action = delegate()
                     {
@@ -761,7 +763,7 @@ namespace INVLite
                     txtInput.BeginInvoke(action);
 
                     NtxtInput = NtxtInput == null ? "" : NtxtInput.ToString().Replace("''", "'");
-                    search(NtxtInput, "");
+                    searchOnUI(NtxtInput);
                 }
 
                 while (HistoryItem.Count > 0)
@@ -777,7 +779,7 @@ namespace INVLite
                     }
                     int lastItem = HistoryItem.Count - 1;
 
-                    if (!search(HistoryItem[lastItem], ""))
+                    if (!searchOnUI(HistoryItem[lastItem]))
                     {
                         Action action = delegate()
                         {
@@ -786,7 +788,7 @@ namespace INVLite
                         txtInput.BeginInvoke(action);
                         
                         NtxtInput = NtxtInput == null ? "" : NtxtInput.ToString().Replace("''", "'");
-                        search(NtxtInput, "");
+                        searchOnUI(NtxtInput);
                     }
                     HistoryItem.RemoveRange(0, lastItem + 1);
                 }

@@ -820,7 +820,7 @@ namespace INVLite
                     itemitem = itembll.GetitemBybarcodeId(PrimaryID);
                 }
 
-                string m_my = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff");
+                string m_my = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
                 long loginID = UserInfo.LoginUserCode;
 
                 itemitem.barcode = txtBarcode.Text.TrimEnd();
@@ -835,7 +835,7 @@ namespace INVLite
                 if (TBStatus == 1)
                 {
                     itemitem.createdby = loginID;
-                    itemitem.created = DateTime.Parse(m_my);
+                    itemitem.created = DateTime.Parse(m_my, System.Globalization.CultureInfo.InvariantCulture);
                     PrimaryID = itembll.CreateNewitem(itemitem);
                     idTextBox.Text = PrimaryID.ToString();
                     PrimaryIDmax = PrimaryID;
@@ -843,7 +843,7 @@ namespace INVLite
                 else
                 {
                     itemitem.updatedby = loginID;
-                    itemitem.updated = DateTime.Parse(m_my);
+                    itemitem.updated = DateTime.Parse(m_my, System.Globalization.CultureInfo.InvariantCulture);
                     itembll.Updateitem(itemitem);
                 }
 

@@ -155,10 +155,9 @@ namespace INVLite
         //選擇格式         
         private void btnLegal_Click(object sender, EventArgs e) 
         {
-            PrintDocument myPrntDoc = new PrintDocument();
-            PageSettings pageSettings= new PageSettings();
-            pageSettings.PaperSize = pageSettings.PrinterSettings.PaperSizes.Cast<PaperSize>().Where<PaperSize>(p => p.PaperName == "Legal").First<PaperSize>();     
-            myPrntDoc.DefaultPageSettings.PaperSize = pageSettings.PaperSize;          
+            PageSettings pageSettings= GetPrinterPageInfo(this.DefaultPrinter);   // 沒有印表機時為 null
+            PaperSize legal = (pageSettings == null) ? null : pageSettings.PrinterSettings.PaperSizes.Cast<PaperSize>().Where<PaperSize>(p => p.PaperName == "Legal").FirstOrDefault<PaperSize>();     
+            if (legal != null) SetDefaultPaperSize(this.DefaultPrinter, legal.PaperName, legal.Width * 254 / 100, legal.Height * 254 / 100);   // 印表機沒有 Legal 紙張時不變
             fPrintReview(ssp);
         }
         
@@ -322,11 +321,12 @@ namespace INVLite
                Cursor.Current = Cursors.WaitCursor;     
                EEF.setCellLock(ssp, -1, -1, false);//加上解鎖  
                ssp.Protect = false;//加上解鎖        
-               ssp.ExportExcelBookEx(saveFileDialog1.FileName,null,FPSpreadADO.ExcelSaveFlagConstants.ExcelSaveFlagDefault);
+               bool saved = ssp.ExportExcelBookEx(saveFileDialog1.FileName,null,FPSpreadADO.ExcelSaveFlagConstants.ExcelSaveFlagDefault);
                ssp.DeleteRows(1,1);//刪除第一列
                ssp.MaxRows--;      //總行數減一
                Cursor.Current = Cursors.Default;
-               MessageBox.Show("Excel檔已匯出.",SystemInfo.SystemName,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+               if (saved) MessageBox.Show("Excel檔已匯出.",SystemInfo.SystemName,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+               else MessageBox.Show("Excel檔未能匯出.",SystemInfo.SystemName,MessageBoxButtons.OK,MessageBoxIcon.Error);
              }
 
          }

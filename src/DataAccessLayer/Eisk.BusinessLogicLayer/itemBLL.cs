@@ -64,7 +64,7 @@ namespace Eisk.BusinessLogicLayer
         /// </summary>
         public bool GetIsItemExist(string barcode)
         {
-            if (_DatabaseContext.clients.Count() > 0)
+            if (_DatabaseContext.items.Count() > 0)
             {
                 var y = _DatabaseContext.items.OrderByDescending(x => x.barcode == barcode).FirstOrDefault();
                 if (y != null)
@@ -150,7 +150,7 @@ namespace Eisk.BusinessLogicLayer
             if (maximumRows < 0)
                 throw new ArgumentOutOfRangeException("maximumRows");
             //Perform query
-            var itemquery = _DatabaseContext.items.DynamicOrderBy(orderBy).Select(item => item).Skip(startRowIndex).Take(maximumRows);
+            var itemquery = _DatabaseContext.items.DynamicOrderBy(orderBy).Select(item => item).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows);
 
 
             return itemquery.ToList();
@@ -186,16 +186,16 @@ namespace Eisk.BusinessLogicLayer
         ///<summary>
         /// get next barcodeId 
         ///</summary>
-        public long GetNextId(long barcodeId)
+        public long? GetNextId(long barcodeId)
         {
-            return _DatabaseContext.items.OrderBy(item => item.barcodeId).Where(item => item.barcodeId > barcodeId).FirstOrDefault().barcodeId;
+            return _DatabaseContext.items.OrderBy(item => item.barcodeId).Where(item => item.barcodeId > barcodeId).FirstOrDefault()?.barcodeId;
         }
         ///<summary>
         /// get prior barcodeId 
         ///</summary>
-        public long GetPriorId(long barcodeId)
+        public long? GetPriorId(long barcodeId)
         {
-            return _DatabaseContext.items.OrderByDescending(item => item.barcodeId).Where(item => item.barcodeId < barcodeId).FirstOrDefault().barcodeId;
+            return _DatabaseContext.items.OrderByDescending(item => item.barcodeId).Where(item => item.barcodeId < barcodeId).FirstOrDefault()?.barcodeId;
         }
         //insert, update, delete methods
         ///<summary>

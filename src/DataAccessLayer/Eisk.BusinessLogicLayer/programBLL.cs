@@ -91,7 +91,7 @@ namespace Eisk.BusinessLogicLayer
             if (maximumRows < 0)
                 throw new ArgumentOutOfRangeException("maximumRows");
             //Perform query
-            var programquery = _DatabaseContext.programs.DynamicOrderBy(orderBy).Select(program => program).Skip(startRowIndex).Take(maximumRows);
+            var programquery = _DatabaseContext.programs.DynamicOrderBy(orderBy).Select(program => program).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows);
 
 
             return programquery.ToList();
@@ -127,16 +127,16 @@ namespace Eisk.BusinessLogicLayer
         ///<summary>
         /// get next id 
         ///</summary>
-        public long GetNextId(long id)
+        public long? GetNextId(long id)
         {
-            return _DatabaseContext.programs.OrderBy(program => program.id).Where(program => program.id > id).FirstOrDefault().id;
+            return _DatabaseContext.programs.OrderBy(program => program.id).Where(program => program.id > id).FirstOrDefault()?.id;
         }
         ///<summary>
         /// get prior id 
         ///</summary>
-        public long GetPriorId(long id)
+        public long? GetPriorId(long id)
         {
-            return _DatabaseContext.programs.OrderByDescending(program => program.id).Where(program => program.id < id).FirstOrDefault().id;
+            return _DatabaseContext.programs.OrderByDescending(program => program.id).Where(program => program.id < id).FirstOrDefault()?.id;
         }
         //insert, update, delete methods
         ///<summary>

@@ -19,7 +19,7 @@ namespace INVLite
     {
         protected override void WndProc(ref Message m)
         {
-            this.Size = new Size(this.Parent.Size.Width, 42);
+            if (this.Parent != null) this.Size = new Size(this.Parent.Size.Width, 42);
             this.Dock = DockStyle.Top;
 
             // Call the base WndProc to raise the Paint event.
@@ -44,7 +44,7 @@ namespace INVLite
     {
         protected override void WndProc(ref Message m)
         {
-            this.Size = new Size(this.Parent.Size.Width, 42);
+            if (this.Parent != null) this.Size = new Size(this.Parent.Size.Width, 42);
             this.Dock = DockStyle.Top;
             base.WndProc(ref m);
             // Call the base WndProc to raise the Paint event.
@@ -68,7 +68,7 @@ namespace INVLite
     {
         protected override void WndProc(ref Message m)
         {
-            this.Size = new Size(this.Parent.Size.Width, 42);
+            if (this.Parent != null) this.Size = new Size(this.Parent.Size.Width, 42);
             this.Dock = DockStyle.Top;
 
             // Call the base WndProc to raise the Paint event.

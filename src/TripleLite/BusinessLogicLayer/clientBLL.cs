@@ -77,7 +77,7 @@ namespace Eisk.BusinessLogicLayer
 				.DynamicOrderBy(orderBy)
 				.Select(client => client)
 				.Skip(startRowIndex)
-				.Take(maximumRows)
+				.Take(maximumRows == 0 ? int.MaxValue : maximumRows)
 				.ToList();
 		}
 		public int GetTotalCountForAllclients(string orderBy = null, int startRowIndex = 0, int maximumRows = 0)
@@ -96,13 +96,13 @@ namespace Eisk.BusinessLogicLayer
         {		
             return _DatabaseContext.clients.Max(client => client.clientcode);
 		}
-		public long GetNextId(long clientcode)
+		public long? GetNextId(long clientcode)
 		{
-			return _DatabaseContext.clients.OrderBy(client => client.clientcode).Where(client => client.clientcode > clientcode).FirstOrDefault().clientcode;
+			return _DatabaseContext.clients.OrderBy(client => client.clientcode).Where(client => client.clientcode > clientcode).FirstOrDefault()?.clientcode;
 		}
-		public long GetPriorId(long clientcode)
+		public long? GetPriorId(long clientcode)
 		{
-            return _DatabaseContext.clients.OrderByDescending(client => client.clientcode).Where(client => client.clientcode < clientcode).FirstOrDefault().clientcode;
+            return _DatabaseContext.clients.OrderByDescending(client => client.clientcode).Where(client => client.clientcode < clientcode).FirstOrDefault()?.clientcode;
 		}
 		#endregion		
 		#region Insert Methods

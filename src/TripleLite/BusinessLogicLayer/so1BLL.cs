@@ -83,7 +83,7 @@ namespace Eisk.BusinessLogicLayer
 				.DynamicOrderBy(orderBy)
 				.Select(so1 => so1)
 				.Skip(startRowIndex)
-				.Take(maximumRows)
+				.Take(maximumRows == 0 ? int.MaxValue : maximumRows)
 				.ToList();
 		}
 
@@ -108,15 +108,15 @@ namespace Eisk.BusinessLogicLayer
             return _DatabaseContext.so1.Max(so1 => so1.sono);
 		}
 		
-		public long GetNextId(long sono)
+		public long? GetNextId(long sono)
 		{
 		
-            return _DatabaseContext.so1.OrderBy(so1 => so1.sono).Where(so1 => so1.sono > sono).FirstOrDefault().sono;
+            return _DatabaseContext.so1.OrderBy(so1 => so1.sono).Where(so1 => so1.sono > sono).FirstOrDefault()?.sono;
 		}
 		
-		public long GetPriorId(long sono)
+		public long? GetPriorId(long sono)
 		{
-            return _DatabaseContext.so1.OrderByDescending(so1 => so1.sono).Where(so1 => so1.sono < sono).FirstOrDefault().sono;
+            return _DatabaseContext.so1.OrderByDescending(so1 => so1.sono).Where(so1 => so1.sono < sono).FirstOrDefault()?.sono;
 		}
 		#endregion	
 		

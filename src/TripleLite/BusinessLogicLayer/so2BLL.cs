@@ -80,7 +80,7 @@ namespace Eisk.BusinessLogicLayer
 				.DynamicOrderBy(orderBy)
 				.Select(so2 => so2)
 				.Skip(startRowIndex)
-				.Take(maximumRows)
+				.Take(maximumRows == 0 ? int.MaxValue : maximumRows)
 				.ToList();
 		}
 
@@ -105,15 +105,15 @@ namespace Eisk.BusinessLogicLayer
             return _DatabaseContext.so2.Max(so2 => so2.id);
 		}
 		
-		public long GetNextId(long id)
+		public long? GetNextId(long id)
 		{
 		
-            return _DatabaseContext.so2.OrderBy(so2 => so2.id).Where(so2 => so2.id > id).FirstOrDefault().id;
+            return _DatabaseContext.so2.OrderBy(so2 => so2.id).Where(so2 => so2.id > id).FirstOrDefault()?.id;
 		}
 		
-		public long GetPriorId(long id)
+		public long? GetPriorId(long id)
 		{
-            return _DatabaseContext.so2.OrderByDescending(so2 => so2.id).Where(so2 => so2.id < id).FirstOrDefault().id;
+            return _DatabaseContext.so2.OrderByDescending(so2 => so2.id).Where(so2 => so2.id < id).FirstOrDefault()?.id;
 		}
 		#endregion	
 		

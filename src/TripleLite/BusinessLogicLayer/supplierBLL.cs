@@ -82,7 +82,7 @@ namespace Eisk.BusinessLogicLayer
 				.DynamicOrderBy(orderBy)
 				.Select(supplier => supplier)
 				.Skip(startRowIndex)
-				.Take(maximumRows)
+				.Take(maximumRows == 0 ? int.MaxValue : maximumRows)
 				.ToList();
 		}
 		public int GetTotalCountForAllsuppliers(string orderBy = null, int startRowIndex = 0, int maximumRows = 0)
@@ -101,13 +101,13 @@ namespace Eisk.BusinessLogicLayer
         {		
             return _DatabaseContext.suppliers.Max(supplier => supplier.suppcode);
 		}
-		public long GetNextId(long suppcode)
+		public long? GetNextId(long suppcode)
 		{
-			return _DatabaseContext.suppliers.OrderBy(supplier => supplier.suppcode).Where(supplier => supplier.suppcode > suppcode).FirstOrDefault().suppcode;
+			return _DatabaseContext.suppliers.OrderBy(supplier => supplier.suppcode).Where(supplier => supplier.suppcode > suppcode).FirstOrDefault()?.suppcode;
 		}
-		public long GetPriorId(long suppcode)
+		public long? GetPriorId(long suppcode)
 		{
-            return _DatabaseContext.suppliers.OrderByDescending(supplier => supplier.suppcode).Where(supplier => supplier.suppcode < suppcode).FirstOrDefault().suppcode;
+            return _DatabaseContext.suppliers.OrderByDescending(supplier => supplier.suppcode).Where(supplier => supplier.suppcode < suppcode).FirstOrDefault()?.suppcode;
 		}
 		#endregion		
 		#region Insert Methods

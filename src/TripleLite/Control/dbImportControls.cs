@@ -194,7 +194,8 @@ namespace INVLite
                     {
                         if (_barcode.barcode != "C1" && _barcode.barcode != "D1" && ssr.CtlEditMode == true)
                         {
-                            decimal o_price = decimal.Parse(EEF.ss_GetText(ssr, ssr.ActiveCol, ssr.ActiveRow));
+                            decimal o_price;   // 清空或非數字的單價以 0 檢查
+                            decimal.TryParse(EEF.ss_GetText(ssr, ssr.ActiveCol, ssr.ActiveRow), out o_price);
                             decimal _sellp = _barcode.sellp1 ?? decimal.Zero;
                             checker.ChkItemPrice(_barcode.barcode, o_price, _sellp, txtClientType.Text);
                         }

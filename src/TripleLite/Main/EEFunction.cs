@@ -722,7 +722,7 @@ namespace INVLite
                 sss.InsertRows(sss.MaxRows, 1);
                 row = (sss.MaxRows == 1) ? 1 : sss.MaxRows;
             }
-            if (Array.IndexOf(new[] { "PriceUpdateByItem", "paybalance", "CostUpdateByItem" }, sSource) == 0)
+            if (Array.IndexOf(new[] { "PriceUpdateByItem", "paybalance", "CostUpdateByItem" }, sSource) == -1)
             {
 
                 RowStyle(sss, row, sSource);

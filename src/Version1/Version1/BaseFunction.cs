@@ -31,7 +31,20 @@ namespace INVLite
                 txtDateTo.Focus();
                 return false;
             }
-            if (DateTime.Parse(txtDateFrom.Text) > DateTime.Parse(txtDateTo.Text))
+            DateTime dtFrom, dtTo;
+            if (!DateTime.TryParse(txtDateFrom.Text, out dtFrom))
+            {
+                MessageBox.Show("'Date From' is not a date", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtDateFrom.Focus();
+                return false;
+            }
+            if (!DateTime.TryParse(txtDateTo.Text, out dtTo))
+            {
+                MessageBox.Show("'Date To' is not a date", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtDateTo.Focus();
+                return false;
+            }
+            if (dtFrom > dtTo)
             {
                 MessageBox.Show("'Date From' can not greater then 'Date To'", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDateFrom.Focus();
@@ -364,9 +377,10 @@ namespace INVLite
                 sse.TypeHAlign = TypeHAlignConstants.TypeHAlignLeft;
                 EEF.SetText(sse, 2, 2, title);
 
-                sse.ExportExcelBookEx(SaveDialog.FileName, null, ExcelSaveFlagConstants.ExcelSaveFlagNone);
-
-                MessageBox.Show("Excel file saved.", "Excel file", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (sse.ExportExcelBookEx(SaveDialog.FileName, null, ExcelSaveFlagConstants.ExcelSaveFlagNone))
+                    MessageBox.Show("Excel file saved.", "Excel file", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show("Excel file not saved.", "Excel file", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 Cursor.Current = Cursors.Default;
             }
@@ -532,6 +546,7 @@ namespace INVLite
             frmrQry.StartPosition = FormStartPosition.CenterScreen;
             frmrQry.ShowDialog();
             frmrQry.Focus();
+            frmrQry.Dispose();   // 關閉後釋放; 留給終結器時, 其擁有者已關閉會當掉程式
             int a;
             if (sender.GetType().Name == "TextBox" && int.TryParse(frmrQry.RefToFormId, out a))
             {
@@ -617,11 +632,11 @@ namespace INVLite
             switch (name.ToLower())
             {
                 case "client":
-                    resultstr = " and " + tablealias + ".clientcode = '" + txt.Tag.ToString().Replace("'", "''") + "'";
+                    resultstr = " and " + tablealias + ".clientcode = '" + Convert.ToString(txt.Tag).Replace("'", "''") + "'";
                     SubqueryStr = " and " + tablealias + ".clientcode in (select clientcode from client where name = '" + txt.Text.ToString().Replace("'", "''") + "')";
                     break;
                 case "supplier":
-                    resultstr = " and " + tablealias + ".suppcode = '" + txt.Tag.ToString().Replace("'", "''") + "'";
+                    resultstr = " and " + tablealias + ".suppcode = '" + Convert.ToString(txt.Tag).Replace("'", "''") + "'";
                     SubqueryStr = " and " + tablealias + ".suppcode in (select suppcode from supplier where name = '" + txt.Text.ToString().Replace("'", "''") + "')";
                     break;
                 default:
@@ -643,7 +658,7 @@ namespace INVLite
                 {
                     txtOption = resultstr;
                 }
-                else if (txt.Tag.ToString() == "" && txt.Text.TrimEnd() != DFValue)
+                else if (Convert.ToString(txt.Tag) == "" && txt.Text.TrimEnd() != DFValue)
                 {
                     txtOption = SubqueryStr;
                 }

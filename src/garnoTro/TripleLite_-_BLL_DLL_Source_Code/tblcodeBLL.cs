@@ -170,7 +170,7 @@ namespace Eisk.BusinessLogicLayer
          if (maximumRows < 0)
             throw new ArgumentOutOfRangeException("maximumRows");
 
-         return _DatabaseContext.tblcodes.DynamicOrderBy(orderBy).Select(tblcode => tblcode).Skip(startRowIndex).Take(maximumRows).ToList();
+         return _DatabaseContext.tblcodes.DynamicOrderBy(orderBy).Select(tblcode => tblcode).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
       }
 
 
@@ -198,15 +198,15 @@ namespace Eisk.BusinessLogicLayer
       }
 
 
-      public long GetNextId(long cid)
+      public long? GetNextId(long cid)
       {
-         return _DatabaseContext.tblcodes.OrderBy(tblcode => tblcode.cid).Where(tblcode => tblcode.cid > cid).FirstOrDefault().cid;
+         return _DatabaseContext.tblcodes.OrderBy(tblcode => tblcode.cid).Where(tblcode => tblcode.cid > cid).FirstOrDefault()?.cid;
       }
 
 
-      public long GetPriorId(long cid)
+      public long? GetPriorId(long cid)
       {
-         return _DatabaseContext.tblcodes.OrderByDescending(tblcode => tblcode.cid).Where(tblcode => tblcode.cid < cid).FirstOrDefault().cid;
+         return _DatabaseContext.tblcodes.OrderByDescending(tblcode => tblcode.cid).Where(tblcode => tblcode.cid < cid).FirstOrDefault()?.cid;
       }
 
 

@@ -89,7 +89,7 @@ namespace Eisk.BusinessLogicLayer
          if (maximumRows < 0)
             throw new ArgumentOutOfRangeException("maximumRows");
 
-         return _DatabaseContext.userauthorities.DynamicOrderBy(orderBy).Select(userauthority => userauthority).Skip(startRowIndex).Take(maximumRows).ToList();
+         return _DatabaseContext.userauthorities.DynamicOrderBy(orderBy).Select(userauthority => userauthority).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
       }
 
 
@@ -117,15 +117,15 @@ namespace Eisk.BusinessLogicLayer
       }
 
 
-      public long GetNextId(long id)
+      public long? GetNextId(long id)
       {
-         return _DatabaseContext.userauthorities.OrderBy(userauthority => userauthority.id).Where(userauthority => userauthority.id > id).FirstOrDefault().id;
+         return _DatabaseContext.userauthorities.OrderBy(userauthority => userauthority.id).Where(userauthority => userauthority.id > id).FirstOrDefault()?.id;
       }
 
 
-      public long GetPriorId(long id)
+      public long? GetPriorId(long id)
       {
-         return _DatabaseContext.userauthorities.OrderByDescending(userauthority => userauthority.id).Where(userauthority => userauthority.id < id).FirstOrDefault().id;
+         return _DatabaseContext.userauthorities.OrderByDescending(userauthority => userauthority.id).Where(userauthority => userauthority.id < id).FirstOrDefault()?.id;
       }
 
 

@@ -59,7 +59,6 @@ namespace INVLite
                 else
                 {
                     txtLoginName.Text = "ADMIN";
-                    txtPasswordCode.Text = "ADMIN168";
                 }
                 btnOK.Visible = true;
             }
@@ -164,7 +163,7 @@ namespace INVLite
                     {
                         string strsql = "";
                         string strupd = "";
-                        strupd = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff");
+                        strupd = EEF.GetDateTimeFromDB().ToString("yyyy-MM-dd HH:mm:ss.fff");   // 資料庫的日期格式
                         strsql += "insert into users(loginname, name, dept, position, passw, usertype, stopuse, updatedby, updated) ";
                         strsql += " values('" + DFAdminAccount + "','" + DFAdminAccount +
                           "','','','" + DFAdminPW + "','9','0','0','" + strupd + "'); ";
@@ -180,6 +179,7 @@ namespace INVLite
                         strsql += " from programs a, users  b";
                         strsql += " where usercode = (select usercode from users where loginname = '" + DFAdminAccount + "')";
                         strsql += " order by a.id ; ";
+                        dbContext.ExecuteStoreCommand(strsql);
                     }
                 }
             }
@@ -198,18 +198,19 @@ namespace INVLite
 
                 string strsql = "";
                 string strupd = "";
-                strupd = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff");
+                strupd = EEF.GetDateTimeFromDB().ToString("yyyy-MM-dd HH:mm:ss.fff");   // 資料庫的日期格式
                 strsql += "insert into userauthority (usercode, programid, ";
                 strsql += "runflag, appendflag, editflag, deleteflag, reportflag, updatedby, updated, remark )  ";
                 strsql += " select b.usercode,a.id as programid, ";
                 strsql += " '0' as runflag, '0' as appendflag, '0' as editflag, '0' as deleteflag, '0' as reportflag,";
                 strsql += " '0' as updatedby, '" + strupd + "' as updated,'create by Login' as remark ";
                 strsql += " from programs a, users  b";
-                strsql += " where  (a.id+'-'+b.usercode)";
-                strsql += " not in (select programid+'-'+usercode from userauthority)";
+                strsql += " where  (a.id||'-'||b.usercode)";
+                strsql += " not in (select programid||'-'||usercode from userauthority)";
                 strsql += " order by a.id,b.usercode;";
                 strsql += " update userauthority set runflag = 1,appendflag = 1,editflag = 1,deleteflag = 1,reportflag = 1";
                 strsql += " where usercode = (select usercode from users where loginname = '" + DFAdminAccount + "'); ";
+                using (var dbContext = new DatabaseContext()) dbContext.ExecuteStoreCommand(strsql);
             }
             catch (System.Exception ex)
             {
