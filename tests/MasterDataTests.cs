@@ -125,6 +125,10 @@ public class MasterDataTests : IDisposable
     public void Items_AddTwo_Browse_Edit()
     {
         settings["Language"] = "en-GB";   // 日在月前的語系
+        var config = new Eisk.Helpers.APPConfig();
+        string max = config.GetAppSetting("MaxIntValue");
+        config.SetAppSetting("MaxIntValue", "10,000");   // 系統設定以 decimal 檢查: 可有千分位
+        config.Save();
         Form f = Open("frmItems");
         Key(f, Keys.F1);
         Fill(f, "txtBarcode", "螺絲", "txtDesc", "M3 x 10", "txtCost", "2.5", "txSellp1", "5", "txSellp2", "6");
@@ -149,6 +153,9 @@ public class MasterDataTests : IDisposable
         Assert.Equal(new[] { today + "|" + today, today + "|" }, Rows("select date(created), ifnull(date(updated), '') from items where barcodeId > 2"));
         Assert.Empty(shown);
         f.MdiParent.Close();
+        config = new Eisk.Helpers.APPConfig();
+        config.SetAppSetting("MaxIntValue", max);
+        config.Save();
     }
 
     [Fact]

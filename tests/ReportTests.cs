@@ -153,6 +153,11 @@ insert into so2 (sono, seq, barcodeId, barcode, qty, price, amount) values
         Assert.Equal(new[] { "3", "2024/03/20", "大同", "315.00", "02-1111", "r3" }, row(3));
         Assert.Equal(new[] { "1", "2024/03/05", "大同", "105.00", "02-1111", "r1" }, row(4));
         Assert.Empty(shown);
+
+        saveAs = Path.Combine(Environment.CurrentDirectory, "report2");
+        Directory.CreateDirectory(saveAs + ".xls");                       // 同名的是資料夾, 寫不進去
+        Toolbar("btnExcel");
+        Assert.Equal(new[] { "Excel檔未能匯出." }, shown);
     }
 
     [Fact]

@@ -20,7 +20,7 @@ public class TripleFormTests : IDisposable
     public TripleFormTests()
     {
         TestDb.Fresh();
-        Sql("insert into items (barcode, barcoded, unit, sellp1, sellp2, costp) values ('A001', '螺絲 M3', 'PCS', 10, 8, 1), ('B002', '螺帽 M3', 'PCS', 25, 20, 1), ('C003', '墊片', 'PCS', 5, 4, 1);" +
+        Sql("insert into items (barcode, barcoded, unit, sellp1, sellp2, costp) values ('A001', '螺絲 M3', 'PCS', 10, 8, 1), ('B002', '螺帽 M3', 'PCS', 25, 20, 1), ('C,003', '墊片', 'PCS', 5, 4, 1);" +
             "insert into client (name, address, phone, contact) values ('大同五金', '台北市中山路1號', '02-1234567', '王先生');");
         timer.Tick += delegate
         {
@@ -206,14 +206,14 @@ public class TripleFormTests : IDisposable
         Toolbar(form, "btnEdit");                                     // F2: 改數量後存檔
         Type(form, 1, 1, "4");
         Save(form);
-        Assert.Equal("90|4|94", Rows("select netamount, taxamt, amount from so1 where sono = 1"));
+        Assert.Equal("90|5|95", Rows("select netamount, taxamt, amount from so1 where sono = 1"));   // 90 x 5% = 4.5, 四捨五入
         Assert.Equal("4|40", Rows("select qty, amount from so2 where sono = 1 and seq = 1"));
 
         Toolbar(form, "btnCopy");                                     // F6: 複製成新的一張
         Assert.Equal(" 複 製 中 . . . |A001|B002", Text(form, "idTextBox") + "|" + Cell(form, 3, 1) + "|" + Cell(form, 3, 2));
         Ctl<ComboBox>(form, "cboSellpType").SelectedValue = "2";
         Save(form);
-        Assert.Equal("2|大同五金|90|94|2", Rows("select sono, clientname, netamount, amount, sellptype from so1 where sono = 2"));
+        Assert.Equal("2|大同五金|90|95|2", Rows("select sono, clientname, netamount, amount, sellptype from so1 where sono = 2"));
         Assert.Equal("A001|4|10; B002|2|25", Rows("select barcode, qty, price from so2 where sono = 2 order by seq"));
 
         Toolbar(form, "btnFirst");                                    // 瀏覽 第一筆 / 下一筆
@@ -252,15 +252,19 @@ public class TripleFormTests : IDisposable
         Toolbar(form, "btnGridInsert");                               // F11: 在作用列插入空白列
         Assert.Equal(rows + 1, sss.MaxRows);
         Assert.Equal("A001||B002", Cell(form, 3, 1) + "|" + Cell(form, 3, 2) + "|" + Cell(form, 3, 3));
-        Type(form, 3, 2, "C003");
+        Type(form, 3, 2, "C,003");
         Type(form, 1, 2, "1");
         Assert.Equal("$85|6", Text(form, "txtAmount") + "|" + Text(form, "txtQtyTot"));
 
         sss.SetActiveCell(1, 1);
         Toolbar(form, "btnGridDelete");                               // F12: 刪除作用列, 合計隨之變動
         Assert.Equal(rows, sss.MaxRows);
-        Assert.Equal("C003|B002", Cell(form, 3, 1) + "|" + Cell(form, 3, 2));
+        Assert.Equal("C,003|B002", Cell(form, 3, 1) + "|" + Cell(form, 3, 2));
         Assert.Equal("$55|$3|$58|3", Text(form, "txtAmount") + "|" + Text(form, "txtTaxAmt") + "|" + Text(form, "txtAmountTot") + "|" + Text(form, "txtQtyTot"));
+
+        Save(form);                                                   // 品名含逗號的一列也存得進去
+        Assert.Equal(new[] { "存檔成功,單據 No: 1" }, texts);
+        Assert.Equal("C,003|1; B002|2", Rows("select barcode, qty from so2 where sono = 1 order by seq"));
         Close(form);
     }
 }

@@ -380,7 +380,7 @@ namespace INVLite
                 txtCost.Focus();
                 return false;
             }
-            if (decimal.Parse(txtCost.Text) > int.Parse(MaxIntValue))
+            if (decimal.Parse(txtCost.Text) > decimal.Parse(MaxIntValue))
             {
                 MessageBox.Show("成本超過系統預設值" + MaxIntValue + ",請重新輸入!"
                     + "\n\n" + MaxIntValue + " 數值可至「系統設定 -基本設定:最大數字值修改」",
@@ -406,7 +406,7 @@ namespace INVLite
                 txSellp1.Focus();
                 return false;
             }
-            if (decimal.Parse(txSellp1.Text) > int.Parse(MaxIntValue))
+            if (decimal.Parse(txSellp1.Text) > decimal.Parse(MaxIntValue))
             {
                 MessageBox.Show("批發價超過系統預設值" + MaxIntValue + ",請重新輸入!"
                     + "\n\n" + MaxIntValue + " 數值可至「系統設定 -基本設定:最大數字值修改」",
@@ -432,7 +432,7 @@ namespace INVLite
                 txSellp2.Focus();
                 return false;
             }
-            if (decimal.Parse(txSellp2.Text) > int.Parse(MaxIntValue))
+            if (decimal.Parse(txSellp2.Text) > decimal.Parse(MaxIntValue))
             {
                 MessageBox.Show("零售價超過系統預設值" + MaxIntValue + ",請重新輸入!"
                     + "\n\n" + MaxIntValue + " 數值可至「系統設定 -基本設定:最大數字值修改」",

@@ -248,7 +248,7 @@ namespace INVLite
             switch (pTaxType.ToLower())
             {
                 case "extra":
-                    pTaxAmt = (Math.Round(decimal.Parse(pAmount.Replace("$", "")) * (pTaxRateWeight), 0)).ToString("$#,##0");
+                    pTaxAmt = (Math.Round(decimal.Parse(pAmount.Replace("$", "")) * (pTaxRateWeight), 0, MidpointRounding.AwayFromZero)).ToString("$#,##0");
                     break;
                 case "include":
                     pTaxAmt = (decimal.Parse(pAmount.Replace("$", "")) - (Math.Round(decimal.Parse(pAmount.Replace("$", "")) / (pTaxRateWeight), 0))).ToString("$#,##0");
@@ -1216,8 +1216,7 @@ namespace INVLite
             List<string> itemerrorlist = new List<string> { };
             itemBLL itembll = new itemBLL();
             itemlist = itemlist.Distinct().ToList();
-            string strcItemNoIn = String.Join(",", itemlist);
-            strcItemNoIn = strcItemNoIn.Replace("'", "''").Replace(",", "','");
+            string strcItemNoIn = String.Join("','", itemlist.Select(s => s.Replace("'", "''")));
             strcItemNoIn = "'" + strcItemNoIn + "'";
             string itemSqlN;
             int cntEfficacyItems = 0; 
@@ -1670,7 +1669,8 @@ namespace INVLite
                     }
                 }
 
-                sse.ExportExcelBookEx(saveFileDialog.FileName, null, FPSpreadADO.ExcelSaveFlagConstants.ExcelSaveFlagNone);
+                if (!sse.ExportExcelBookEx(saveFileDialog.FileName, null, FPSpreadADO.ExcelSaveFlagConstants.ExcelSaveFlagNone))
+                    MessageBox.Show("Excel檔未能匯出.", SystemInfo.SystemName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
                 Cursor.Current = Cursors.Default;//游標回復
             }
