@@ -5,7 +5,7 @@ using System.Data;
 using System;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Eisk.DataAccessLayer;
 using Eisk.BusinessEntities;
 using Eisk.Helpers;
@@ -74,7 +74,7 @@ namespace Eisk.BusinessLogicLayer
 			if (startRowIndex < 0) throw new System.ArgumentOutOfRangeException("startRowIndex");
 			if (maximumRows < 0) throw new System.ArgumentOutOfRangeException("maximumRows");
 			return _DatabaseContext.clients
-				.DynamicOrderBy(orderBy)
+				.AsQueryable().OrderBy(orderBy)
 				.Select(client => client)
 				.Skip(startRowIndex)
 				.Take(maximumRows == 0 ? int.MaxValue : maximumRows)

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Collections.Generic;
 using System.Data.Objects;
 using System.ComponentModel;
@@ -150,7 +150,7 @@ namespace Eisk.BusinessLogicLayer
             if (maximumRows < 0)
                 throw new ArgumentOutOfRangeException("maximumRows");
             //Perform query
-            var itemquery = _DatabaseContext.items.DynamicOrderBy(orderBy).Select(item => item).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows);
+            var itemquery = _DatabaseContext.items.AsQueryable().OrderBy(orderBy).Select(item => item).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows);
 
 
             return itemquery.ToList();

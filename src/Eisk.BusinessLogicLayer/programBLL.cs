@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Collections.Generic;
 using System.Data.Objects;
 using System.ComponentModel;
@@ -91,7 +91,7 @@ namespace Eisk.BusinessLogicLayer
             if (maximumRows < 0)
                 throw new ArgumentOutOfRangeException("maximumRows");
             //Perform query
-            var programquery = _DatabaseContext.programs.DynamicOrderBy(orderBy).Select(program => program).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows);
+            var programquery = _DatabaseContext.programs.AsQueryable().OrderBy(orderBy).Select(program => program).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows);
 
 
             return programquery.ToList();

@@ -5,7 +5,7 @@ using System.Data;
 using System;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Eisk.DataAccessLayer;
 using Eisk.BusinessEntities;
 using Eisk.Helpers;
@@ -80,7 +80,7 @@ namespace Eisk.BusinessLogicLayer
 			if (maximumRows < 0) throw new System.ArgumentOutOfRangeException("maximumRows");
 
 			return _DatabaseContext.so1
-				.DynamicOrderBy(orderBy)
+				.AsQueryable().OrderBy(orderBy)
 				.Select(so1 => so1)
 				.Skip(startRowIndex)
 				.Take(maximumRows == 0 ? int.MaxValue : maximumRows)

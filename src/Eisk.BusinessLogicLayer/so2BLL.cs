@@ -5,7 +5,7 @@ using System.Data;
 using System;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Eisk.DataAccessLayer;
 using Eisk.BusinessEntities;
 using Eisk.Helpers;
@@ -77,7 +77,7 @@ namespace Eisk.BusinessLogicLayer
 			if (maximumRows < 0) throw new System.ArgumentOutOfRangeException("maximumRows");
 
 			return _DatabaseContext.so2
-				.DynamicOrderBy(orderBy)
+				.AsQueryable().OrderBy(orderBy)
 				.Select(so2 => so2)
 				.Skip(startRowIndex)
 				.Take(maximumRows == 0 ? int.MaxValue : maximumRows)

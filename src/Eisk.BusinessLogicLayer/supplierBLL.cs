@@ -5,7 +5,7 @@ using System.Data;
 using System;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Eisk.DataAccessLayer;
 using Eisk.BusinessEntities;
 using Eisk.Helpers;
@@ -79,7 +79,7 @@ namespace Eisk.BusinessLogicLayer
 			if (startRowIndex < 0) throw new System.ArgumentOutOfRangeException("startRowIndex");
 			if (maximumRows < 0) throw new System.ArgumentOutOfRangeException("maximumRows");
 			return _DatabaseContext.suppliers
-				.DynamicOrderBy(orderBy)
+				.AsQueryable().OrderBy(orderBy)
 				.Select(supplier => supplier)
 				.Skip(startRowIndex)
 				.Take(maximumRows == 0 ? int.MaxValue : maximumRows)

@@ -10,7 +10,7 @@ using Eisk.BusinessEntities;
 using Eisk.Helpers;
 using Eisk.BusinessLogicLayer;
 using Eisk.DataAccessLayer;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace Eisk.BusinessLogicLayer
 {
@@ -170,7 +170,7 @@ namespace Eisk.BusinessLogicLayer
          if (maximumRows < 0)
             throw new ArgumentOutOfRangeException("maximumRows");
 
-         return _DatabaseContext.tblcodes.DynamicOrderBy(orderBy).Select(tblcode => tblcode).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
+         return _DatabaseContext.tblcodes.AsQueryable().OrderBy(orderBy).Select(tblcode => tblcode).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
       }
 
 

@@ -10,7 +10,7 @@ namespace Eisk.BusinessLogicLayer
     using System.Linq.Expressions;
     using System.Data;
     using System.Data.Objects;
-    using System.Linq.Dynamic;
+    using System.Linq.Dynamic.Core;
     using System.Data.Objects.DataClasses;
     
     [DataObject(true)]
@@ -112,7 +112,7 @@ namespace Eisk.BusinessLogicLayer
             if (maximumRows < 0)
                 throw new ArgumentOutOfRangeException("maximumRows");
 
-            return _DatabaseContext.users.DynamicOrderBy(orderBy).Select(user => user).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
+            return _DatabaseContext.users.AsQueryable().OrderBy(orderBy).Select(user => user).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
 
         }
     
