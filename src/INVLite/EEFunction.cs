@@ -1212,7 +1212,7 @@ namespace INVLite
         #region " Check Control Condition "
         public bool ChkGridItems(List<string> itemlist,   ADODB.Connection Cnn, ADODB.Recordset rst)
         {
-            ChkGridItemsErrorTypeErrorType g_err = ChkGridItemsErrorTypeErrorType.None;
+            ChkGridItemsErrorType g_err = ChkGridItemsErrorType.None;
             List<string> itemerrorlist = new List<string> { };
             itemBLL itembll = new itemBLL();
             itemlist = itemlist.Distinct().ToList();
@@ -1229,7 +1229,7 @@ namespace INVLite
             db.rst.Close();
             if (itemlist.Count() != cntEfficacyItems)
             {
-                g_err = ChkGridItemsErrorTypeErrorType.NoBarcode;
+                g_err = ChkGridItemsErrorType.NoBarcode;
                 for (var j = 0; j < itemlist.Count; j++)
                 {
                     if (itembll.GetItemByBarcode(itemlist[j]) == null)
@@ -1242,10 +1242,10 @@ namespace INVLite
             {
                 switch (g_err)
                 {
-                    case ChkGridItemsErrorTypeErrorType.NoBarcode:
+                    case ChkGridItemsErrorType.NoBarcode:
                         MessageBox.Show("以下品名不存在 (" + string.Join(",", itemerrorlist.ToArray<string>()) + "), 請再確認!", SystemInfo.SystemName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return false;
-                    case ChkGridItemsErrorTypeErrorType.EmptyString:
+                    case ChkGridItemsErrorType.EmptyString:
                         MessageBox.Show("必須輸入品名!", SystemInfo.SystemName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return false;
                 }

@@ -52,7 +52,7 @@ namespace INVLite
     /// <summary>
     /// EEFunction.ChkGridItems 的錯誤種類
     /// </summary>
-    public enum ChkGridItemsErrorTypeErrorType
+    public enum ChkGridItemsErrorType
     {
         None,
         NoBarcode,
