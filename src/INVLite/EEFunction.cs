@@ -1870,7 +1870,7 @@ namespace INVLite
             printform.ShowDialog();
         }
 
-        public void SetRepoprtNumber_0_To_Empty(AxfpSpread sst)
+        public void SetReportNumber_0_To_Empty(AxfpSpread sst)
         {
             var curcels = 0;
             for (int col = 1; col <= sst.MaxCols; col++)
@@ -2219,14 +2219,14 @@ namespace INVLite
             try
             {
                 var entityContext = new DatabaseContext();
-                var nullable = entityContext.MetadataWorkspace
+                var fieldType = entityContext.MetadataWorkspace
                      .GetEntityContainer(
                      entityContext.DefaultContainerName,
                      System.Data.Metadata.Edm.DataSpace.CSpace)
                      .GetEntitySetByName(Table, true).ElementType.Properties[Field].TypeUsage.EdmType.ToString().Replace("Edm.", "");
 
 
-                return nullable;
+                return fieldType;
             }
             catch (Exception ex)
             {
