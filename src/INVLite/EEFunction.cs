@@ -1639,10 +1639,10 @@ namespace INVLite
 
                 for (int i = 0; i < footers.GetLength(0); i++)
                 {
-                    int iRow;
-                    iRow = (int.TryParse(footers[i, 0], out iRow)) ? iRow : 0;
                     int iCol;
-                    iCol = (int.TryParse(footers[i, 1], out iCol)) ? iCol : 0;
+                    iCol = (int.TryParse(footers[i, 0], out iCol)) ? iCol : 0;
+                    int iRow;
+                    iRow = (int.TryParse(footers[i, 1], out iRow)) ? iRow : 0;
                     int iSpan;
                     iSpan = (int.TryParse(footers[i, 2], out iSpan)) ? iSpan : 0;
                     FPSpreadADO.TypeHAlignConstants alignType = TypeHAlignConstants.TypeHAlignLeft; 
@@ -1650,9 +1650,9 @@ namespace INVLite
                     string txt = footers[i, 3].TrimEnd();
                     if (txt != "")
                     {
-                        if (iSpan > 1) sse.AddCellSpan(iRow, extraSumRow + iCol, iSpan, 1);
-                        setCellType(sse, iRow, extraSumRow + iCol, "Text",true,-99999999999,0,false);
-                        sse.SetText(iRow, extraSumRow + iCol, txt);
+                        if (iSpan > 1) sse.AddCellSpan(iCol, extraSumRow + iRow, iSpan, 1);
+                        setCellType(sse, iCol, extraSumRow + iRow, "Text",true,-99999999999,0,false);
+                        sse.SetText(iCol, extraSumRow + iRow, txt);
                         if (footers.GetLength(1) == 5)
                         {
                             if (footers[i, 4] == "Right") alignType = TypeHAlignConstants.TypeHAlignRight;
@@ -1660,11 +1660,11 @@ namespace INVLite
                             if (footers[i, 4] == "Left") alignType = TypeHAlignConstants.TypeHAlignLeft;
 
                         }
-                        setCellTypeHAlign(sse, iRow, extraSumRow + iCol, alignType);
+                        setCellTypeHAlign(sse, iCol, extraSumRow + iRow, alignType);
                     }
                     if (i == 0)
                     {
-                        sse.SetCellBorder(1, extraSumRow + iCol, iCols, extraSumRow + iCol, FPSpreadADO.CellBorderIndexConstants.CellBorderIndexTop,
+                        sse.SetCellBorder(1, extraSumRow + iRow, iCols, extraSumRow + iRow, FPSpreadADO.CellBorderIndexConstants.CellBorderIndexTop,
                         ColorToUInt(Color.Black), FPSpreadADO.CellBorderStyleConstants.CellBorderStyleThinDouble);
                     }
                 }
@@ -1796,10 +1796,10 @@ namespace INVLite
 
             for (int i = 0; i < footers.GetLength(0); i++)
             {
-                int iRow;
-                iRow = (int.TryParse(footers[i, 0], out iRow)) ? iRow : 0;
                 int iCol;
-                iCol = (int.TryParse(footers[i, 1], out iCol)) ? iCol : 0;
+                iCol = (int.TryParse(footers[i, 0], out iCol)) ? iCol : 0;
+                int iRow;
+                iRow = (int.TryParse(footers[i, 1], out iRow)) ? iRow : 0;
                 int iSpan;
                 iSpan = (int.TryParse(footers[i, 2], out iSpan)) ? iSpan : 0;
                 FPSpreadADO.TypeHAlignConstants alignType = TypeHAlignConstants.TypeHAlignLeft; 
@@ -1807,16 +1807,16 @@ namespace INVLite
                 string txt = footers[i, 3].TrimEnd();
                 if (txt != "")
                 {
-                    if (iSpan > 1) ssp.AddCellSpan(iRow, extraSumRow + iCol, iSpan, 1);
-                    setCellType(ssp, iRow, extraSumRow + iCol, "Text", true, -99999999999,0,false);
-                    ssp.SetText(iRow, extraSumRow + iCol, txt);
+                    if (iSpan > 1) ssp.AddCellSpan(iCol, extraSumRow + iRow, iSpan, 1);
+                    setCellType(ssp, iCol, extraSumRow + iRow, "Text", true, -99999999999,0,false);
+                    ssp.SetText(iCol, extraSumRow + iRow, txt);
                     if (footers[i, 4] == "Right") alignType = TypeHAlignConstants.TypeHAlignRight;
                     if (footers[i, 4] == "Center") alignType = TypeHAlignConstants.TypeHAlignCenter;
-                    setCellTypeHAlign(ssp, iRow, extraSumRow + iCol, alignType);
+                    setCellTypeHAlign(ssp, iCol, extraSumRow + iRow, alignType);
                 }
                 if (i == 0)
                 {
-                    ssp.SetCellBorder(1, extraSumRow + iCol, iCols, extraSumRow + iCol, FPSpreadADO.CellBorderIndexConstants.CellBorderIndexTop,
+                    ssp.SetCellBorder(1, extraSumRow + iRow, iCols, extraSumRow + iRow, FPSpreadADO.CellBorderIndexConstants.CellBorderIndexTop,
                     ColorToUInt(Color.Black), FPSpreadADO.CellBorderStyleConstants.CellBorderStyleThinDouble);
                 }
             }
