@@ -456,7 +456,7 @@ namespace INVLite
             {
                 return;
             }
-            if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != 8 && e.KeyChar != '.')
+            if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != (char)Keys.Back && e.KeyChar != '.')
             {
                 e.Handled = true;
             }
@@ -508,7 +508,7 @@ namespace INVLite
             {
                 return;
             }
-            if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != 8)
+            if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }

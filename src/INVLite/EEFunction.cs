@@ -1041,7 +1041,7 @@ namespace INVLite
         }
         public string ssr_KeyDownEvent(AxfpSpread sss, AxFPSpreadADO._DSpreadEvents_KeyDownEvent e)
         {
-            if (e.keyCode == 38 || e.keyCode == 40)
+            if (e.keyCode == (int)Keys.Up || e.keyCode == (int)Keys.Down)
             {
                 return "";
             }

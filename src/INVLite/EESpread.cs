@@ -121,7 +121,7 @@ namespace INVLite
                 int inputtentCol = 1; //SO,PO
                 MySenderResult = LGBF.Dosss_KeyDownEvent(MySender, e, QryCols, startCol, lastCol, issetActiveRow, inputtentCol);
                 FlagItemBack = MySenderResult.isFlagItemBack; //backup Flag for fmSO
-                if (e.keyCode == 13 && MySenderResult.isDoGridNewRow)
+                if (e.keyCode == (int)Keys.Enter && MySenderResult.isDoGridNewRow)
                 {
                     DoGridNewLastRow();
                     MySender.SetActiveCell(startCol - 1, sss.ActiveRow);
