@@ -397,7 +397,7 @@ namespace INVLite
             int VarCol = sss.ActiveCol;
             txtSearch.Text = txtSearch.Text.ToUpper();
             string CurText = txtSearch.Text;
-            VarRow = sss.SearchCol(VarCol, 0, (int)sss.MaxRows, CurText, FPSpreadADO.SearchFlagsConstants.SearchFlagsPartialMatch);
+            VarRow = sss.SearchCol(VarCol, 0, sss.MaxRows, CurText, FPSpreadADO.SearchFlagsConstants.SearchFlagsPartialMatch);
             while ((((EEF.GetText(sss, VarCol, VarRow)).Length >= CurText.Length ? (EEF.GetText(sss, VarCol, VarRow)).Substring(0, CurText.Length) : EEF.GetText(sss, VarCol, VarRow))) != CurText && VarRow != -1 && VarRow <= sss.MaxRows)
             {
                 VarRow = sss.SearchCol(VarCol, VarRow++, -1, CurText, FPSpreadADO.SearchFlagsConstants.SearchFlagsPartialMatch);

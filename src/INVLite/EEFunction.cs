@@ -1688,7 +1688,7 @@ namespace INVLite
             int iPages = (int)((double)sss.MaxRows / (PageRows - PageHRows - 1 - PageFRows - iSummarys));
             int extraSumRow = 0;
 
-            int iMaxRows = (int)(sss.MaxRows + PageHRows + PageFRows + iSummarys);
+            int iMaxRows = sss.MaxRows + PageHRows + PageFRows + iSummarys;
             ssp.DeleteRows(1, ssp.MaxRows);
             ssp.MaxRows = iMaxRows;
             ssp.MaxCols = iCols;
