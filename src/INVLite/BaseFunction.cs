@@ -102,8 +102,7 @@ namespace INVLite
         }
         public void txtDB_TextChanged(object sender, EventArgs e,bool FlagItemBack = false)
         {
-            TextBox txtcontrol = new TextBox();
-            txtcontrol = (TextBox)sender;
+            TextBox txtcontrol = (TextBox)sender;
             if (txtcontrol.Text == null || txtcontrol.Text.Trim() == "")
             {
                 txtcontrol.Tag = null;
@@ -572,9 +571,7 @@ namespace INVLite
         }
         public TextBox getDescText(object sender, bool StartsWith = true)
         {
-            TextBox txtcontrol = new TextBox();
-
-            txtcontrol = (TextBox)sender;
+            TextBox txtcontrol = (TextBox)sender;
             if (txtcontrol.Text.TrimEnd() == "" || txtcontrol.Text.TrimEnd().Length == 0)
             {
                 txtcontrol.Tag = "";

@@ -70,13 +70,11 @@ namespace INVLite
         {
             if (input == null)
             {
-                decimal a = new decimal();
-                return a;
+                return new decimal();
             }
             else if (input.ToString().TrimEnd() == "")
             {
-                decimal a = new decimal();
-                return a;
+                return new decimal();
             }
             else
             {
@@ -1894,9 +1892,7 @@ namespace INVLite
 
         public void SetPrintFontSize(AxfpSpread ssp, string pFont, float pFontSize, int pRowHeight)
         {
-            var fontName = pFont;
-            var size = pFontSize; 
-            setCellFont(ssp, -1, -1, fontName, size);
+            setCellFont(ssp, -1, -1, pFont, pFontSize);
             SetFontBold(ssp, -1, -1, false);
             ssp.set_RowHeight(-1, pRowHeight);
         }

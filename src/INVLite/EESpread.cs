@@ -117,7 +117,7 @@ namespace INVLite
             {
                 if (TBStatus == Handling.eTBStatus.View) return;
                 AxfpSpread MySender = (AxfpSpread)sender;
-                ResultDosssEvent MySenderResult = new ResultDosssEvent();
+                ResultDosssEvent MySenderResult;
                 int inputtentCol = 1; //SO,PO
                 MySenderResult = LGBF.Dosss_KeyDownEvent(MySender, e, QryCols, startCol, lastCol, issetActiveRow, inputtentCol);
                 FlagItemBack = MySenderResult.isFlagItemBack; //backup Flag for fmSO
