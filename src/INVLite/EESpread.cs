@@ -118,8 +118,8 @@ namespace INVLite
                 if (TBStatus == Handling.eTBStatus.View) return;
                 AxfpSpread MySender = (AxfpSpread)sender;
                 ResultDosssEvent MySenderResult;
-                int inputtentCol = 1; //SO,PO
-                MySenderResult = LGBF.Dosss_KeyDownEvent(MySender, e, QryCols, startCol, lastCol, issetActiveRow, inputtentCol);
+                int gridTBStatus = 1; //SO,PO
+                MySenderResult = LGBF.Dosss_KeyDownEvent(MySender, e, QryCols, startCol, lastCol, issetActiveRow, gridTBStatus);
                 FlagItemBack = MySenderResult.isFlagItemBack; //backup Flag for fmSO
                 if (e.keyCode == (int)Keys.Enter && MySenderResult.isDoGridNewRow)
                 {
