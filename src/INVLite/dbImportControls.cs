@@ -153,7 +153,7 @@ namespace INVLite
             FlagItemBack = result.isFlagItemBack;
 
             // Delete Record
-            if (e.keyCode == 46)
+            if (e.keyCode == (int)Keys.Delete)
             {
                 SetFormulaAmount();
             }
@@ -294,7 +294,7 @@ namespace INVLite
             EEBF.Dosss_KeyUpEvent(sss, e, QryCols, txtInput);
             FlagItemBack = false;
             string _barcode = EEF.ss_GetText(sss, barcodeCol, sss.ActiveRow);
-            if (e.keyCode == 115 && sss.ActiveCol == 5)
+            if (e.keyCode == (int)Keys.F4 && sss.ActiveCol == 5)
             {
                 // 查價 F4
 

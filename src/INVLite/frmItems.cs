@@ -704,16 +704,16 @@ namespace INVLite
                 this.txtInput.Text = "";
             }
 
-            if (cKeyAscii == 8 && this.isInputBack == false) // 8 为 BACK KEY  
+            if (cKeyAscii == (char)Keys.Back && this.isInputBack == false) // 8 为 BACK KEY  
             {
                 this.isInputBack = true;
                 this.txtInput.Text = this.txtInput.Text != "" ? this.txtInput.Text.Substring(0, this.txtInput.Text.Length - 1) : this.txtInput.Text;
             }
-            else if (cKeyAscii == 8 && this.isInputBack == true) // 8 为 BACK KEY  
+            else if (cKeyAscii == (char)Keys.Back && this.isInputBack == true) // 8 为 BACK KEY  
             {
                 return;
             }
-            else if (cKeyAscii == 13)
+            else if (cKeyAscii == (char)Keys.Enter)
             {
                 if (this.sss.MaxRows == 0) { this.Close(); return; }
                 this.sss.DataSource = null;
