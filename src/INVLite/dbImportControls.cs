@@ -148,8 +148,7 @@ namespace INVLite
         {
             if (this.TBStatus == 0) return;
             AxfpSpread ssr = (AxfpSpread)sender;
-            ResultDosssEvent result = new ResultDosssEvent();
-            result = EEBF.Dosss_KeyDownEvent(ssr, e, QryCols, startCol, lastCol, issetActiveRow, 1);
+            ResultDosssEvent result = EEBF.Dosss_KeyDownEvent(ssr, e, QryCols, startCol, lastCol, issetActiveRow, 1);
             FlagItemBack = result.isFlagItemBack;
 
             // Delete Record
@@ -257,7 +256,7 @@ namespace INVLite
                     default:
                         break;
                 }
-                string CalPrice = (Convert.ToDecimal(orge_price) * seqnum).ToString();
+                string CalPrice = (orge_price * seqnum).ToString();
                 EEF.SetText(sss, 5, sss.ActiveRow, CalPrice);
             }
 
@@ -331,7 +330,7 @@ namespace INVLite
                     ssr.SetActiveCell(InputCols[0], e.newRow + 1);
                 }
             }
-            if (e.newCol > (int)lastCol)
+            if (e.newCol > lastCol)
             {
                 //結論:換到下排:    
                 if (e.newRow != ssr.MaxRows)
@@ -371,9 +370,7 @@ namespace INVLite
 
         public object[,] GetArray()
         {
-            object[,] _array;
-            object[,] memberArray = new string[sss.MaxCols + 1, sss.MaxRows];
-            _array = memberArray;
+            object[,] _array = new string[sss.MaxCols + 1, sss.MaxRows];
             for (int _row = 1; _row <= sss.MaxRows; _row++)
             {
                 for (int _col = 1; _col <= sss.MaxCols; _col++)
