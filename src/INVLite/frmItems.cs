@@ -480,9 +480,7 @@ namespace INVLite
                 string[,] saTitle = new string[0, 0];
                 int defRow = 1;
                 int freezeCols = 0;
-                AxFPSpreadADO.AxfpSpread ssDB = new AxFPSpreadADO.AxfpSpread();
-                ssDB = this.sst;
-                EEF.SetExcelExporting(this.Text, ssDB, this.ssp, saV2ReportName, saV3WHReportNameSortby, saHideCols, saTitle, defRow, freezeCols, true);
+                EEF.SetExcelExporting(this.Text, this.sst, this.ssp, saV2ReportName, saV3WHReportNameSortby, saHideCols, saTitle, defRow, freezeCols, true);
                 Cursor.Current = Cursors.Default;
             }
         }
@@ -513,8 +511,7 @@ namespace INVLite
                     System.Data.DataTable data = new System.Data.DataTable();
                     data.Load(db.rst);
 
-                    ADODB.Recordset rstemp = new ADODB.RecordsetClass();
-                    rstemp = Eisk.Helpers.ADODataTable.ConvertToRecordset(data);
+                    ADODB.Recordset rstemp = Eisk.Helpers.ADODataTable.ConvertToRecordset(data);
                     sss.DataSource = (msdatasrc.DataSource)rstemp;
                     sss.MaxRows = icount;
                     isData = true;
@@ -611,8 +608,7 @@ namespace INVLite
                     System.Data.DataTable data = new System.Data.DataTable();
                     data.Load(db.rst);
 
-                    ADODB.Recordset rstemp = new ADODB.RecordsetClass();
-                    rstemp = Eisk.Helpers.ADODataTable.ConvertToRecordset(data);
+                    ADODB.Recordset rstemp = Eisk.Helpers.ADODataTable.ConvertToRecordset(data);
                     this.sss.DataSource = (msdatasrc.DataSource)rstemp;
                     this.sss.MaxRows = itotal;
                     sssHeader();
