@@ -149,9 +149,9 @@ namespace INVLite
         {
             SubjectName = this.Text;
             lblSubject.Text = SubjectName;
-            string fullcio = appconfig.GetConnectionString("db");
+            string _dbConfig = appconfig.GetConnectionString("db");
             Eisk.Helpers.EEFiles efiles = new Eisk.Helpers.EEFiles();
-            if (!efiles.ChkFileExists(fullcio))
+            if (!efiles.ChkFileExists(_dbConfig))
             {
                 MessageBox.Show("資料庫檔案不存在", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
