@@ -485,7 +485,7 @@ namespace INVLite
             }
         }
 
-        private bool ssLoad(AxFPSpreadADO.AxfpSpread sss, int icount)
+        private bool ssLoad(AxFPSpreadADO.AxfpSpread ss, int icount)
         {
             bool isData = false;
 
@@ -507,13 +507,13 @@ namespace INVLite
 
                 if (db.rst.HasRows)
                 {
-                    sss.DAutoCellTypes = false;
+                    ss.DAutoCellTypes = false;
                     System.Data.DataTable data = new System.Data.DataTable();
                     data.Load(db.rst);
 
                     ADODB.Recordset rstemp = Eisk.Helpers.ADODataTable.ConvertToRecordset(data);
-                    sss.DataSource = (msdatasrc.DataSource)rstemp;
-                    sss.MaxRows = icount;
+                    ss.DataSource = (msdatasrc.DataSource)rstemp;
+                    ss.MaxRows = icount;
                     isData = true;
 
                 }
