@@ -12,7 +12,7 @@ namespace INVLite
 {
     public class sssImportControls : sssControls
     {
-        public void Vefify()
+        public void Verify()
         {
             sss.Row = 1;
         }
