@@ -243,20 +243,20 @@ namespace INVLite
             {
                 // 因為有用到數量乘數，都只抓進價 or 售價1
                 decimal seqnum = 1;
-                decimal orge_price = 0;
+                decimal orig_price = 0;
                 // Customer selection
                 switch (sellptype)
                 {
                     case 1:
-                        orge_price = _barcode.sellp1 ?? decimal.Zero;
+                        orig_price = _barcode.sellp1 ?? decimal.Zero;
                         break;
                     case 2:
-                        orge_price = _barcode.sellp2 ?? decimal.Zero;
+                        orig_price = _barcode.sellp2 ?? decimal.Zero;
                         break;
                     default:
                         break;
                 }
-                string CalPrice = (orge_price * seqnum).ToString();
+                string CalPrice = (orig_price * seqnum).ToString();
                 EEF.SetText(sss, 5, sss.ActiveRow, CalPrice);
             }
 
