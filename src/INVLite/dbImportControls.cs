@@ -160,24 +160,24 @@ namespace INVLite
             if (e.keyCode == Convert.ToInt16(Keys.Enter))
             {
 
-                item _barcode = new itemBLL().GetItemByBarcode(EEF.ss_GetText(ssr, barcodeCol, ssr.ActiveRow));
+                item _item = new itemBLL().GetItemByBarcode(EEF.ss_GetText(ssr, barcodeCol, ssr.ActiveRow));
 
                 // Barcode
 
                 if (ssr.ActiveCol == barcodeCol)
                 {
-                    checker.ChkItemDouble(ssr, _barcode, 3);
+                    checker.ChkItemDouble(ssr, _item, 3);
 
-                    if (_barcode != null)
+                    if (_item != null)
                     {
 
-                        if ((_barcode.barcode == "C1" || _barcode.barcode == "D1") && sss.CtlEditMode == true)
+                        if ((_item.barcode == "C1" || _item.barcode == "D1") && sss.CtlEditMode == true)
                         {
-                            KeyDownEvent_C1(_barcode);
+                            KeyDownEvent_C1(_item);
                         }
-                        if (_barcode.barcode != "C1" && _barcode.barcode != "D1")
+                        if (_item.barcode != "C1" && _item.barcode != "D1")
                         {
-                            KeyDownEvent_NotC1(ssr, _barcode);
+                            KeyDownEvent_NotC1(ssr, _item);
                         }
 
                         SetFormulaAmount();
@@ -189,14 +189,14 @@ namespace INVLite
 
                 if (EEF.GetText(ssr, ssr.ActiveCol, 0).ToUpper() == "PRICE")
                 {
-                    if (_barcode != null)
+                    if (_item != null)
                     {
-                        if (_barcode.barcode != "C1" && _barcode.barcode != "D1" && ssr.CtlEditMode == true)
+                        if (_item.barcode != "C1" && _item.barcode != "D1" && ssr.CtlEditMode == true)
                         {
                             decimal o_price;   // 清空或非數字的單價以 0 檢查
                             decimal.TryParse(EEF.ss_GetText(ssr, ssr.ActiveCol, ssr.ActiveRow), out o_price);
-                            decimal _sellp = _barcode.sellp1 ?? decimal.Zero;
-                            checker.ChkItemPrice(_barcode.barcode, o_price, _sellp, txtClientType.Text);
+                            decimal _sellp = _item.sellp1 ?? decimal.Zero;
+                            checker.ChkItemPrice(_item.barcode, o_price, _sellp, txtClientType.Text);
                         }
                     }
                 }
@@ -214,12 +214,12 @@ namespace INVLite
             }
         }
 
-        private void KeyDownEvent_NotC1(AxfpSpread ssr, item _barcode)
+        private void KeyDownEvent_NotC1(AxfpSpread ssr, item _item)
         {
-            EEF.SetText(ssr, 2, ssr.ActiveRow, _barcode.unit);
-            EEF.SetText(ssr, 4, ssr.ActiveRow, _barcode.barcoded);
+            EEF.SetText(ssr, 2, ssr.ActiveRow, _item.unit);
+            EEF.SetText(ssr, 4, ssr.ActiveRow, _item.barcoded);
 
-            EEF.SetText(ssr, 7, ssr.ActiveRow, _barcode.desc1);
+            EEF.SetText(ssr, 7, ssr.ActiveRow, _item.desc1);
 
             switch (frmName)
             {
@@ -248,10 +248,10 @@ namespace INVLite
                 switch (sellptype)
                 {
                     case 1:
-                        orig_price = _barcode.sellp1 ?? decimal.Zero;
+                        orig_price = _item.sellp1 ?? decimal.Zero;
                         break;
                     case 2:
-                        orig_price = _barcode.sellp2 ?? decimal.Zero;
+                        orig_price = _item.sellp2 ?? decimal.Zero;
                         break;
                     default:
                         break;
@@ -262,25 +262,25 @@ namespace INVLite
 
             else if (CostOrPrice == "Cost")
             {
-                string CalPrice = (Convert.ToDecimal(_barcode.costp)).ToString();
+                string CalPrice = (Convert.ToDecimal(_item.costp)).ToString();
                 EEF.SetText(sss, 5, sss.ActiveRow, CalPrice);
             }
         }
 
-        private void KeyDownEvent_C1(item _barcode)
+        private void KeyDownEvent_C1(item _item)
         {
             EEF.SetText(sss, 5, sss.ActiveRow, "");
 
             EEF.SetText(sss, 1, sss.ActiveRow, "0");
             EEF.SetFormula(sss, 5, sss.ActiveRow, "");
 
-            if (_barcode.barcode == "C1")
+            if (_item.barcode == "C1")
             {
                 sss.SetText(2, sss.ActiveRow, "DSC");
                 sss.SetText(4, sss.ActiveRow, "DISCOUNTS");
             }
 
-            else if (_barcode.barcode == "D1")
+            else if (_item.barcode == "D1")
             {
                 sss.SetText(2, sss.ActiveRow, "PLS");
                 sss.SetText(4, sss.ActiveRow, "PLUSES");
