@@ -816,7 +816,7 @@ namespace INVLite
                     itemitem = itembll.GetitemBybarcodeId(PrimaryID);
                 }
 
-                string m_my = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
+                string timenow = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
                 long loginID = UserInfo.LoginUserCode;
 
                 itemitem.barcode = txtBarcode.Text.TrimEnd();
@@ -831,7 +831,7 @@ namespace INVLite
                 if (TBStatus == 1)
                 {
                     itemitem.createdby = loginID;
-                    itemitem.created = DateTime.Parse(m_my, System.Globalization.CultureInfo.InvariantCulture);
+                    itemitem.created = DateTime.Parse(timenow, System.Globalization.CultureInfo.InvariantCulture);
                     PrimaryID = itembll.CreateNewitem(itemitem);
                     idTextBox.Text = PrimaryID.ToString();
                     PrimaryIDmax = PrimaryID;
@@ -839,7 +839,7 @@ namespace INVLite
                 else
                 {
                     itemitem.updatedby = loginID;
-                    itemitem.updated = DateTime.Parse(m_my, System.Globalization.CultureInfo.InvariantCulture);
+                    itemitem.updated = DateTime.Parse(timenow, System.Globalization.CultureInfo.InvariantCulture);
                     itembll.Updateitem(itemitem);
                 }
 
