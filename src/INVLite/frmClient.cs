@@ -139,14 +139,14 @@ namespace INVLite
         public override void SetControls()
         {
             idTextBox.ReadOnly = true;
-            txtName.ReadOnly = (TBStatus == 0 ? true : false);
-            txtAddress.ReadOnly = (TBStatus == 0 ? true : false);
-            txtPhone.ReadOnly = (TBStatus == 0 ? true : false);
-            txtFax.ReadOnly = (TBStatus == 0 ? true : false);
-            txtEmail.ReadOnly = (TBStatus == 0 ? true : false);
-            txtContact.ReadOnly = (TBStatus == 0 ? true : false);
-            txtRemark.ReadOnly = (TBStatus == 0 ? true : false);
-            pnlQuery.Enabled = (TBStatus == 0 ? true : false);
+            txtName.ReadOnly = (TBStatus == (int)TBCS.Browse ? true : false);
+            txtAddress.ReadOnly = (TBStatus == (int)TBCS.Browse ? true : false);
+            txtPhone.ReadOnly = (TBStatus == (int)TBCS.Browse ? true : false);
+            txtFax.ReadOnly = (TBStatus == (int)TBCS.Browse ? true : false);
+            txtEmail.ReadOnly = (TBStatus == (int)TBCS.Browse ? true : false);
+            txtContact.ReadOnly = (TBStatus == (int)TBCS.Browse ? true : false);
+            txtRemark.ReadOnly = (TBStatus == (int)TBCS.Browse ? true : false);
+            pnlQuery.Enabled = (TBStatus == (int)TBCS.Browse ? true : false);
         }
 
         public override void SetDefaultValue()
@@ -212,12 +212,12 @@ namespace INVLite
                 PrimaryIDmin = GetIDmin();
             }
             EEF.DoUsingData("deletepro", fmMain.FLoginPID, this.Name, "", idTextBox.Text);
-            if (TBStatus == 1)
+            if (TBStatus == (int)TBCS.Add)
             {
                 sss.SetActiveCell(2, 1);
                 txtInput.Text = txtName.Text;
             }
-            else if (TBStatus == 2)
+            else if (TBStatus == (int)TBCS.Edit)
             {
                 EEF.SetText(sss, 2, sss.ActiveRow, txtName.Text);
                 EEF.SetText(sss, 3, sss.ActiveRow, txtPhone.Text);
@@ -252,14 +252,14 @@ namespace INVLite
                 }
             }
 
-            if (TBStatus == 2 && new Eisk.BusinessLogicLayer.clientBLL().GetItemCountByIDAndName(Convert.ToInt32(idTextBox.Text), (txtName.Text.TrimEnd())) > 0)
+            if (TBStatus == (int)TBCS.Edit && new Eisk.BusinessLogicLayer.clientBLL().GetItemCountByIDAndName(Convert.ToInt32(idTextBox.Text), (txtName.Text.TrimEnd())) > 0)
             {
                 MessageBox.Show("已有相同客戶名稱,請重新輸入!", SystemInfo.SystemName, 
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtName.Focus();
                 return false;
             }
-            else if (TBStatus == 1 && new Eisk.BusinessLogicLayer.clientBLL().GetItemCountByName((txtName.Text.TrimEnd())) > 0)
+            else if (TBStatus == (int)TBCS.Add && new Eisk.BusinessLogicLayer.clientBLL().GetItemCountByName((txtName.Text.TrimEnd())) > 0)
             {
                 MessageBox.Show("已有相同客戶名稱,請重新輸入!", SystemInfo.SystemName, 
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -632,7 +632,7 @@ namespace INVLite
 
                 Eisk.BusinessLogicLayer.clientBLL Eiskclient = new Eisk.BusinessLogicLayer.clientBLL();
                 Eisk.BusinessEntities.client TmpEiskclient = new Eisk.BusinessEntities.client();
-                if (TBStatus == 2)
+                if (TBStatus == (int)TBCS.Edit)
                 {
                     TmpEiskclient = Eiskclient.GetclientByclientcode(this.PrimaryID);
                 }
@@ -648,7 +648,7 @@ namespace INVLite
                 TmpEiskclient.contact = (txtContact.Text.TrimEnd());
                 TmpEiskclient.remark = (txtRemark.Text.TrimEnd());
 
-                if (TBStatus == 1)
+                if (TBStatus == (int)TBCS.Add)
                 {
                     TmpEiskclient.createdby = (LoginPID);
                     TmpEiskclient.created = (DateTime.Parse(timenow, System.Globalization.CultureInfo.InvariantCulture));

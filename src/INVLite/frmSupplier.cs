@@ -122,8 +122,8 @@ namespace INVLite
         public override void SetControls()
         {
             idTextBox.ReadOnly = true;
-            txtName.ReadOnly = (TBStatus == 0 ? true : false);
-            pnlQuery.Enabled = (TBStatus == 0 ? true : false);
+            txtName.ReadOnly = (TBStatus == (int)TBCS.Browse ? true : false);
+            pnlQuery.Enabled = (TBStatus == (int)TBCS.Browse ? true : false);
         }
 
         public override void SetDefaultValue()
@@ -168,12 +168,12 @@ namespace INVLite
                 PrimaryIDmin = GetIDmin();
             }
             EEF.DoUsingData("deletepro", UserInfo.LoginPID, this.Name, "", idTextBox.Text);
-            if (TBStatus == 1)
+            if (TBStatus == (int)TBCS.Add)
             {
                 sss.SetActiveCell(2, 1);
                 txtInput.Text = txtName.Text;
             }
-            else if (TBStatus == 2)
+            else if (TBStatus == (int)TBCS.Edit)
             {
                 EEF.SetText(sss, 2, sss.ActiveRow, txtName.Text);
             }
@@ -202,14 +202,14 @@ namespace INVLite
                 return false;
             }
 
-            if (TBStatus == 2 && new Eisk.BusinessLogicLayer.supplierBLL().GetItemCountByIDAndName(Convert.ToInt64(idTextBox.Text), (txtName.Text.TrimEnd())) > 0)
+            if (TBStatus == (int)TBCS.Edit && new Eisk.BusinessLogicLayer.supplierBLL().GetItemCountByIDAndName(Convert.ToInt64(idTextBox.Text), (txtName.Text.TrimEnd())) > 0)
             {
                 MessageBox.Show("已有相同供應商名稱,請重新輸入!", SystemInfo.SystemName,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtName.Focus();
                 return false;
             }
-            else if (TBStatus == 1 && new Eisk.BusinessLogicLayer.supplierBLL().GetItemCountByName((txtName.Text.TrimEnd())) > 0)
+            else if (TBStatus == (int)TBCS.Add && new Eisk.BusinessLogicLayer.supplierBLL().GetItemCountByName((txtName.Text.TrimEnd())) > 0)
             {
                 MessageBox.Show("已有相同供應商名稱,請重新輸入!", SystemInfo.SystemName,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -513,14 +513,14 @@ namespace INVLite
 
                 Eisk.BusinessLogicLayer.supplierBLL Eisksupplier = new Eisk.BusinessLogicLayer.supplierBLL();
                 Eisk.BusinessEntities.supplier TmpEisksupplier = new Eisk.BusinessEntities.supplier();
-                if (TBStatus == 2)
+                if (TBStatus == (int)TBCS.Edit)
                 {
                     TmpEisksupplier = Eisksupplier.GetsupplierBysuppcode(this.PrimaryID);
                 }
 
                 TmpEisksupplier.name = (txtName.Text.TrimEnd());
 
-                if (TBStatus == 1)
+                if (TBStatus == (int)TBCS.Add)
                 {
                     PrimaryID = Eisksupplier.CreateNewsupplier(TmpEisksupplier);
                     idTextBox.Text = PrimaryID.ToString();
