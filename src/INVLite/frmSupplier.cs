@@ -440,16 +440,16 @@ namespace INVLite
             {
                 txtInput.Text = "";
             }
-            if (((int)c == 8) && (isInputBack == false))
+            if ((c == (char)Keys.Back) && (isInputBack == false))
             {
                 isInputBack = true;
                 txtInput.Text = (txtInput.Text != "") ? txtInput.Text.Substring(0, (txtInput.Text.Length - 1)) : txtInput.Text;
             }
-            else if (((int)c == 8) && (isInputBack == true))
+            else if ((c == (char)Keys.Back) && (isInputBack == true))
             {
                 return;
             }
-            else if ((int)c == 13)
+            else if (c == (char)Keys.Enter)
             {
                 return;
             }
