@@ -638,7 +638,7 @@ namespace INVLite
                 }
 
                 string timenow = EEF.GetDateTimeFromDB().ToString("MM/dd/yyyy HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
-                long LoginPID = INVLite.UserInfo.LoginUserCode;
+                long loginID = INVLite.UserInfo.LoginUserCode;
 
                 TmpEiskclient.name = (txtName.Text.TrimEnd());
                 TmpEiskclient.address = (txtAddress.Text.TrimEnd());
@@ -650,7 +650,7 @@ namespace INVLite
 
                 if (TBStatus == (int)TBCS.Add)
                 {
-                    TmpEiskclient.createdby = (LoginPID);
+                    TmpEiskclient.createdby = (loginID);
                     TmpEiskclient.created = (DateTime.Parse(timenow, System.Globalization.CultureInfo.InvariantCulture));
 
                     PrimaryID = Eiskclient.CreateNewclient(TmpEiskclient);
@@ -659,7 +659,7 @@ namespace INVLite
                 }
                 else
                 {
-                    TmpEiskclient.updatedby = (LoginPID);
+                    TmpEiskclient.updatedby = (loginID);
                     TmpEiskclient.updated = (DateTime.Parse(timenow, System.Globalization.CultureInfo.InvariantCulture));
                     Eiskclient.Updateclient(TmpEiskclient);
                 }
