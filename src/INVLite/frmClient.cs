@@ -310,10 +310,8 @@ namespace INVLite
 
                 int autoSizeCols = 1;
                 int DfirstRowCellPos = 0;
-                AxFPSpreadADO.AxfpSpread axS = new AxFPSpreadADO.AxfpSpread();
-                axS = sst;
 
-                EEF.SetExcelExporting(this.Text, axS, ssp, sumheader, hiddenCol, colheader, mergeCol, autoSizeCols, DfirstRowCellPos, true);
+                EEF.SetExcelExporting(this.Text, sst, ssp, sumheader, hiddenCol, colheader, mergeCol, autoSizeCols, DfirstRowCellPos, true);
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             }
         }
@@ -754,7 +752,6 @@ namespace INVLite
 
         private void pnlDrawClick(object sender, PaintEventArgs e)
         {
-            Panel groupBox = (Panel)sender;
             EEF.fPanelSetBorder(sender, e, ButtonBorderStyle.Solid, Color.Orange);
         }
 
@@ -772,7 +769,6 @@ namespace INVLite
 
         private void sss_Enter(object sender, EventArgs e)
         {
-            var ss = (AxFPSpreadADO.AxfpSpread)sender;
         }
 
         private void txtInput_Enter(object sender, EventArgs e)
