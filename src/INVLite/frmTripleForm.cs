@@ -186,7 +186,7 @@ namespace INVLite
 
                 if (so1bll.GetTotalCountForAllso1() > 0)
                 {
-                    newSoNo = (long)(so1bll.GetMaxSoNo().sono + 1);
+                    newSoNo = so1bll.GetMaxSoNo().sono + 1;
                 }
                 else
                 {
@@ -695,7 +695,7 @@ namespace INVLite
                 SqlStr += " from so1 a, so2 b ";
                 SqlStr += " where a.sono=b.sono";
                 SqlStr += "   and a.sono=" + no;
-                int lcount = (int)EEF.ExecuteScalar(SqlStr, db.Cnn);
+                int lcount = EEF.ExecuteScalar(SqlStr, db.Cnn);
 
                 SqlStr = " select c.barcode, c.barcoded, c.unit as unitd, b.lcdisc, b.qty, b.price, b.amount, b.remark ";
                 SqlStr += " from so1 a, so2 b ";
@@ -873,7 +873,7 @@ namespace INVLite
                 SQLstr += " from so2 ";
                 SQLstr += " where sono='" + SNo + "'";
 
-                max = (int)EEF.ExecuteScalar(SQLstr, db.Cnn);
+                max = EEF.ExecuteScalar(SQLstr, db.Cnn);
 
                 int iEnd = sssa.GetUpperBound(1) + 1;
 
