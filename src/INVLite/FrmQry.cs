@@ -595,8 +595,7 @@ namespace INVLite
                     if (db.rst.HasRows)
                         dt.Load(db.rst);
 
-                    ADODB.Recordset rst1 = new ADODB.RecordsetClass();
-                    rst1 = ADODataTable.ConvertToRecordset(dt);
+                    ADODB.Recordset rst1 = ADODataTable.ConvertToRecordset(dt);
                     ss.DataSource = (msdatasrc.DataSource)rst1;
                     ss.Refresh();
                     sssHeader();

@@ -369,11 +369,9 @@ namespace INVLite
                         return false;
 
                     // 取得 Grid 資料陣列
-                    sssa = new string[sss.MaxCols + 1, sss.MaxRows];
                     sssa = sssC.GetArray();
 
-                    List<string> oitems = new List<string>();
-                    oitems = sssC.GetItemList();
+                    List<string> oitems = sssC.GetItemList();
                     if (EEF.ChkGridItems(oitems, Cnn, rst) == false)
                         return false;
 
@@ -432,8 +430,7 @@ namespace INVLite
         override public void DoExcel()
         {
             // ss 表格基本設定
-            string[,] ssStyle = new string[0, 0];
-            ssStyle = new string[,] { { "3", "品名", "25", "Text" }, { "4", "規格", "30", "Text" }, { "1", "數量", "8", "Number" }, 
+            string[,] ssStyle = new string[,] { { "3", "品名", "25", "Text" }, { "4", "規格", "30", "Text" }, { "1", "數量", "8", "Number" }, 
             { "5", "單價", "11", "Number" }, { "6", "金額", "13", "Number" }, { "7", "備註", "26", "Text" }
             };
 
@@ -472,11 +469,9 @@ namespace INVLite
             int headerRow = 6;
             int cutRowRange = 3;
 
-            AxfpSpread ss1 = new AxfpSpread();
-            ss1 = this.sss;
             string fpSheetName = this.Text + "-" + this.idTextBox.Text;
 
-            EEF.SetExcelExporting(fpSheetName, ss1, this.ssp, sheetStyle, sheetFooterStyle, ssStyle, sheetSummaryStyle, headerRow, cutRowRange, true);
+            EEF.SetExcelExporting(fpSheetName, this.sss, this.ssp, sheetStyle, sheetFooterStyle, ssStyle, sheetSummaryStyle, headerRow, cutRowRange, true);
 
             // Set the mouse pointer back to default
             Cursor.Current = Cursors.Default;
@@ -1085,11 +1080,10 @@ namespace INVLite
                 TaxRate = txtTaxRate.Text.Replace("%", "");
             }
 
-            string utxtTaxRate = TaxRate;
             txtTaxRate.Text = TaxRate + "%";
 
-            txtTaxAmt.Text = EEF.fCalTaxAmt(txtAmount.Text.Replace("$", ""), pTaxType, utxtTaxRate);
-            txtAmountTot.Text = EEF.fCalAmountTot(txtAmount.Text.Replace("$", ""), pTaxType, utxtTaxRate);
+            txtTaxAmt.Text = EEF.fCalTaxAmt(txtAmount.Text.Replace("$", ""), pTaxType, TaxRate);
+            txtAmountTot.Text = EEF.fCalAmountTot(txtAmount.Text.Replace("$", ""), pTaxType, TaxRate);
 
         }
 
