@@ -216,13 +216,13 @@ namespace INVLite
 
             sssC.txtQtyTot = this.txtQtyTot;
 
-            sssC.QryCols = new int[] { 3 };
-            sssC.InputCols = new int[] { 1, 3, 5, 7 };
+            sssC.QryCols = new int[] { (int)item.BARCODE };
+            sssC.InputCols = new int[] { (int)item.QTY, (int)item.BARCODE, (int)item.PRICE, (int)item.REMARK };
 
-            sssC.startCol = 1;
-            sssC.lastCol = 7;
+            sssC.startCol = (int)item.QTY;
+            sssC.lastCol = (int)item.REMARK;
 
-            sssC.barcodeCol = 3;
+            sssC.barcodeCol = (int)item.BARCODE;
 
             sssC.issetActiveRow = false;
 
@@ -344,7 +344,7 @@ namespace INVLite
                 try
                 {
                     // 移除只有品名沒有數字的 row
-                    EEF.DeleteEmptyRow(sss, 3);
+                    EEF.DeleteEmptyRow(sss, (int)item.BARCODE);
 
                     // 不隱藏的庫存變成數量=0，不計算金額
                     sssC.SetC1QtyTo0();
@@ -376,7 +376,7 @@ namespace INVLite
                         return false;
 
                     //  檢查是否要繼續存檔 if continue False
-                    if (checker.ChkGridItemPrice(sssa, 3, 5) == false)
+                    if (checker.ChkGridItemPrice(sssa, (int)item.BARCODE, (int)item.PRICE) == false)
                     {
                         // 檢查品名沒有價格(沒有商品下，不需檢查)
                         if (MessageBox.Show("品名價格為0,是否仍要存檔?", SystemInfo.SystemName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No)
@@ -885,23 +885,23 @@ namespace INVLite
                 LastUpdDt = EEF.GetDateTimeFromDB().ToString("yyyy/MM/dd HH:mm:ss.fff");
                 for (int irow = 0; irow <= sssa.GetUpperBound(1); irow++)
                 {
-                    sssa[2, irow] = sssa[2, irow].ToString().Replace("'", "''");
-                    sssa[3, irow] = sssa[3, irow].ToString().Replace("'", "''");
+                    sssa[(int)item.UNIT, irow] = sssa[(int)item.UNIT, irow].ToString().Replace("'", "''");
+                    sssa[(int)item.BARCODE, irow] = sssa[(int)item.BARCODE, irow].ToString().Replace("'", "''");
 
                     if (irow <= (max - 1) && max > 0) // update
                     {
-                        SQLstr += "update so2 set barcodeId = (select barcodeId from items where barcode = '" + sssa[3, irow].ToString() + "') ";
-                        SQLstr += " , barcode = '" + sssa[3, irow].ToString() + "' ";
-                        SQLstr += " , qty = '" + sssa[1, irow].ToString().Replace("'", "''") + "' ";
-                        SQLstr += " , price = '" + Convert.ToDouble(sssa[5, irow]) + "' ";
-                        SQLstr += " , amount = '" + Convert.ToDouble(sssa[6, irow]) + "' ";
-                        SQLstr += " , unitd = substr('" + sssa[2, irow].ToString().Replace("'", "''") + "',1,3)";
+                        SQLstr += "update so2 set barcodeId = (select barcodeId from items where barcode = '" + sssa[(int)item.BARCODE, irow].ToString() + "') ";
+                        SQLstr += " , barcode = '" + sssa[(int)item.BARCODE, irow].ToString() + "' ";
+                        SQLstr += " , qty = '" + sssa[(int)item.QTY, irow].ToString().Replace("'", "''") + "' ";
+                        SQLstr += " , price = '" + Convert.ToDouble(sssa[(int)item.PRICE, irow]) + "' ";
+                        SQLstr += " , amount = '" + Convert.ToDouble(sssa[(int)item.AMOUNT, irow]) + "' ";
+                        SQLstr += " , unitd = substr('" + sssa[(int)item.UNIT, irow].ToString().Replace("'", "''") + "',1,3)";
 
-                        switch (sssa[3, irow].ToString())
+                        switch (sssa[(int)item.BARCODE, irow].ToString())
                         {
                             case "C1":
                             case "D1":
-                                SQLstr += ", lcdisc = '" + sssa[2, irow].ToString().Replace("'", "''") + "'";
+                                SQLstr += ", lcdisc = '" + sssa[(int)item.UNIT, irow].ToString().Replace("'", "''") + "'";
                                 Disctype = "2";
                                 break;
                             default:
@@ -912,7 +912,7 @@ namespace INVLite
 
                         SQLstr += " , disctype = '" + Disctype + "' ";
 
-                        SQLstr += " , remark = '" + sssa[7, irow].ToString().Replace("'", "''") + "' ";
+                        SQLstr += " , remark = '" + sssa[(int)item.REMARK, irow].ToString().Replace("'", "''") + "' ";
                         SQLstr += " , updated = '" + LastUpdDt + "' ";
 
                         SQLstr += " where sono='" + SNo + "'";
@@ -920,7 +920,7 @@ namespace INVLite
                     }
                     else // insert
                     {
-                        string AMOUNT = sssa[6, irow].ToString().TrimEnd();
+                        string AMOUNT = sssa[(int)item.AMOUNT, irow].ToString().TrimEnd();
                         if (AMOUNT == "") AMOUNT = "0";
 
                         SQLstr += "insert into so2 (sono, seq,";
@@ -936,16 +936,16 @@ namespace INVLite
                         SQLstr += " x.barcodeId as barcodeId, ";
                         SQLstr += " x.barcode , ";
 
-                        SQLstr += " substr('" + sssa[2, irow].ToString().Replace("'", "''") + "',1,3) as unitd,";
-                        SQLstr += " '" + sssa[1, irow].ToString().Replace("'", "''") + "' as qty,";
-                        SQLstr += " '" + Convert.ToDouble(sssa[5, irow]) + "' as price,";
+                        SQLstr += " substr('" + sssa[(int)item.UNIT, irow].ToString().Replace("'", "''") + "',1,3) as unitd,";
+                        SQLstr += " '" + sssa[(int)item.QTY, irow].ToString().Replace("'", "''") + "' as qty,";
+                        SQLstr += " '" + Convert.ToDouble(sssa[(int)item.PRICE, irow]) + "' as price,";
                         SQLstr += " '" + Convert.ToDouble(AMOUNT) + "' as amount,";
 
-                        switch (sssa[3, irow].ToString())
+                        switch (sssa[(int)item.BARCODE, irow].ToString())
                         {
                             case "C1":
                             case "D1":
-                                SQLstr += "'" + sssa[2, irow] + "',";
+                                SQLstr += "'" + sssa[(int)item.UNIT, irow] + "',";
                                 Disctype = "2";
                                 break;
                             default:
@@ -956,9 +956,9 @@ namespace INVLite
 
                         SQLstr += " '" + Disctype + "' as disctype, ";
 
-                        SQLstr += " '" + sssa[7, irow].ToString().Replace("'", "''") + "' as remark,";
+                        SQLstr += " '" + sssa[(int)item.REMARK, irow].ToString().Replace("'", "''") + "' as remark,";
                         SQLstr += " '" + LastUpdDt + "' as updated ";
-                        SQLstr += " from items x where x.barcode = '" + sssa[3, irow].ToString() + "';";
+                        SQLstr += " from items x where x.barcode = '" + sssa[(int)item.BARCODE, irow].ToString() + "';";
                     }
 
                     if (irow / 10 == 0)
