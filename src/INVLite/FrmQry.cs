@@ -658,7 +658,7 @@ namespace INVLite
                     return;
                 }
             }
-            else if (e.keyAscii == 27)
+            else if (e.keyAscii == (int)Keys.Escape)
             {
                 Close();
                 return;
