@@ -757,11 +757,11 @@ namespace INVLite
                 {
                     Action action = delegate()
                     {
-                        txtInput.Text = NtxtInput == null ? "" : NtxtInput.ToString().Replace("''", "'");
+                        txtInput.Text = NtxtInput == null ? "" : NtxtInput.Replace("''", "'");
                     };
                     txtInput.BeginInvoke(action);
 
-                    NtxtInput = NtxtInput == null ? "" : NtxtInput.ToString().Replace("''", "'");
+                    NtxtInput = NtxtInput == null ? "" : NtxtInput.Replace("''", "'");
                     searchOnUI(NtxtInput);
                 }
 
@@ -782,11 +782,11 @@ namespace INVLite
                     {
                         Action action = delegate()
                         {
-                            txtInput.Text = NtxtInput == null ? "" : NtxtInput.ToString();
+                            txtInput.Text = NtxtInput == null ? "" : NtxtInput;
                         };
                         txtInput.BeginInvoke(action);
                         
-                        NtxtInput = NtxtInput == null ? "" : NtxtInput.ToString().Replace("''", "'");
+                        NtxtInput = NtxtInput == null ? "" : NtxtInput.Replace("''", "'");
                         searchOnUI(NtxtInput);
                     }
                     HistoryItem.RemoveRange(0, lastItem + 1);
