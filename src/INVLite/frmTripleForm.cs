@@ -180,7 +180,7 @@ namespace INVLite
             EEF.SetComboBox_tblcode_Entry("sellptype", this.cboSellpType);
             cboSellpType.SelectedIndex = 0;
 
-            if (this.TBStatus == 1)
+            if (this.TBStatus == (int)TBCS.Add)
             {
                 long newSoNo = 0;
 
