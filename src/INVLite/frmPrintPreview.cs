@@ -18,7 +18,7 @@ namespace INVLite
         EEFunction EEF = new EEFunction();                            
         APPConfig appconfig = new APPConfig();      
         
-        static bool SetDefaultPrinter(string printerName) { return PInvoke.PrinterHelper.SetDefaultPrinter(printerName); }   // Winspool.drv: 由 stubs 的 PrinterHelper 代替
+        static bool SetDefaultPrinter(string printerName) { return PInvoke.PrinterHelper.SetDefaultPrinter(printerName); }   // Winspool.drv 的 SetDefaultPrinter, 經由 PInvoke.PrinterHelper
         
         public AxfpSpread ssp = new AxfpSpread();                     // ssp references to the local spreadsheet control
         public AxfpSpread sspp = new AxfpSpread();                    // sspp references to the main   spreadsheet control
