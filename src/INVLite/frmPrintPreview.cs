@@ -118,7 +118,7 @@ namespace INVLite
             EEF.SetPrintFontSize(ssp, PrinterFont, fFontSize, PrinterSize);
             sspr.hWndSpread  = ssp.hWnd;
             sspr.Refresh();
-            sspr.ZoomState = (FPSpreadADO.PVZoomStateConstants) FPSpreadADO.PVZoomStateConstants.PVZoomCustom; //2
+            sspr.ZoomState = FPSpreadADO.PVZoomStateConstants.PVZoomCustom; //2
             sspr.Refresh();
             sspr.AllowUserZoom = true;
             TotalPages         = ssp.PrintPageCount;
@@ -143,7 +143,7 @@ namespace INVLite
            EEF.SetPrintFontSize(ssp, PrinterFont, fFontSize, PrintSize);
 
             sspr.hWndSpread  = ssp.hWnd;
-            sspr.ZoomState = (FPSpreadADO.PVZoomStateConstants) FPSpreadADO.PVZoomStateConstants.PVZoomCustom; //2
+            sspr.ZoomState = FPSpreadADO.PVZoomStateConstants.PVZoomCustom; //2
             TotalPages         = ssp.PrintPageCount;
             CurrentPage        = 1;                                               // Initialize current page to 1
             this.Text          = this.ReportName;                              // Initialize the preview window name (Title Bar)
