@@ -114,8 +114,8 @@ namespace INVLite
          {
             string PrinterFont = "細明體" ;
             float fFontSize = 10.5f;
-            int PrinterSize = 11;
-            EEF.SetPrintFontSize(ssp, PrinterFont, fFontSize, PrinterSize);
+            int PrintRowHeight = 11;
+            EEF.SetPrintFontSize(ssp, PrinterFont, fFontSize, PrintRowHeight);
             sspr.hWndSpread  = ssp.hWnd;
             sspr.Refresh();
             sspr.ZoomState = FPSpreadADO.PVZoomStateConstants.PVZoomCustom; //2
@@ -139,8 +139,8 @@ namespace INVLite
            string PrinterFont = "細明體";
   
            float fFontSize    = 10 ;
-           int   PrintSize    = 11;
-           EEF.SetPrintFontSize(ssp, PrinterFont, fFontSize, PrintSize);
+           int   PrintRowHeight = 11;
+           EEF.SetPrintFontSize(ssp, PrinterFont, fFontSize, PrintRowHeight);
 
             sspr.hWndSpread  = ssp.hWnd;
             sspr.ZoomState = FPSpreadADO.PVZoomStateConstants.PVZoomCustom; //2
