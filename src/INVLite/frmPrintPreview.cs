@@ -450,9 +450,9 @@ namespace INVLite
                 }
                 return null;
             }
-            System.Drawing.Printing.PrinterSettings myPrintSize = new System.Drawing.Printing.PrinterSettings();
-            myPrintSize.PrinterName = printerName;
-            return myPrintSize.DefaultPageSettings;
+            System.Drawing.Printing.PrinterSettings myPrinter = new System.Drawing.Printing.PrinterSettings();
+            myPrinter.PrinterName = printerName;
+            return myPrinter.DefaultPageSettings;
 
                             
          }
