@@ -71,16 +71,11 @@ namespace INVLite
                                                PageTRowsA4     = 55;    //小套打  - 55
                                                PageTRowsA4Half = 24;
                                                PageTRowsFull   = 52; 
-                                               string strCompanyName = appconfig.GetAppSetting("CompanyName");
-                                               this.txtRptHeader.Text = strCompanyName;
-                                               string strTripleTitle = appconfig.GetAppSetting("TripleTitle");
-                                               this.txtTripleTitle.Text = strTripleTitle;
-                                               string strReportFooter = appconfig.GetAppSetting("ReportFooter");
-                                               this.txtRptFooter.Text = strReportFooter;
-                                               string strCompanyAddress = appconfig.GetAppSetting("CompanyAddress");
-                                               this.txtAddress.Text = strCompanyAddress;
-                                               string strCompanyPhone = appconfig.GetAppSetting("CompanyPhone");
-                                               this.txtTel.Text = strCompanyPhone;                                               
+                                               this.txtRptHeader.Text = appconfig.GetAppSetting("CompanyName");
+                                               this.txtTripleTitle.Text = appconfig.GetAppSetting("TripleTitle");
+                                               this.txtRptFooter.Text = appconfig.GetAppSetting("ReportFooter");
+                                               this.txtAddress.Text = appconfig.GetAppSetting("CompanyAddress");
+                                               this.txtTel.Text = appconfig.GetAppSetting("CompanyPhone");                                               
                                              }
             this.DefaultPrinter     = GetDefaultPrinter();  // DefaultpaperSetting
             PageSettings paperSetting = GetPrinterPageInfo(null);  if (paperSetting != null) {  // 沒有印表機時無預設紙張
