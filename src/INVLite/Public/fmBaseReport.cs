@@ -177,7 +177,7 @@ namespace INVLite
 
         private void btnExcel_Click(object sender, EventArgs e)
         {
-            if (!EEF.CheckAuthority(FProgramCode, 4))
+            if (!EEF.CheckAuthority(FProgramCode, (int)MAUTHORITY.列印))
             {
                 MessageBox.Show("No Report Permission!", SystemInfo.SystemName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
@@ -188,7 +188,7 @@ namespace INVLite
         private void btnPrint_Click(object sender, EventArgs e)
         {
             StatusBarClear();
-            if (!EEF.CheckAuthority(FProgramCode, 4))
+            if (!EEF.CheckAuthority(FProgramCode, (int)MAUTHORITY.列印))
             {
                 MessageBox.Show("No Report Permission!", SystemInfo.SystemName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
