@@ -232,7 +232,7 @@ namespace INVLite
             EEF = new EEFunction();
             EEBF = new EEBaseFunction();
 
-            this.TBStatus = 0; //'-- 查詢模式 --
+            this.TBStatus = (int)TBCS.Browse; //'-- 查詢模式 --
 
             SetButtons();
             SetButtons_Grid();
@@ -246,7 +246,7 @@ namespace INVLite
         private void fmBaseData_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             //離開前執行
-            if (TBStatus != 0)
+            if (TBStatus != (int)TBCS.Browse)
             {
                 SubProgram = SubProgram == null || SubProgram == "" ? "" : SubProgram;
                 EEF.DoUsingData("deletepro", UserInfo.LoginPID, this.Name, SubProgram, PrimaryID.ToString());
@@ -293,18 +293,18 @@ namespace INVLite
             */
 
             #region '-- Master模式 --
-            btnLast.Enabled = FTBStatus == 0;
-            btnNext.Enabled = FTBStatus == 0;
-            btnPrior.Enabled = FTBStatus == 0;
-            btnFirst.Enabled = FTBStatus == 0;
-            btnAddNew.Enabled = FTBStatus == 0 && AllowAddNew == true;
-            btnEdit.Enabled = FTBStatus == 0 && FPrimaryID != 0 && FAllowEdit;
-            btnSaveChange.Enabled = FTBStatus == 1 || FTBStatus == 2;
-            btnSearch.Enabled = FTBStatus == 0;
-            btnCopy.Enabled = FTBStatus == 0;
-            btnExcel.Enabled = FTBStatus == 0;
-            btnPrint.Enabled = FTBStatus == 0;
-            btnCancelEdit.Enabled = FTBStatus == 1 || FTBStatus == 2;
+            btnLast.Enabled = FTBStatus == (int)TBCS.Browse;
+            btnNext.Enabled = FTBStatus == (int)TBCS.Browse;
+            btnPrior.Enabled = FTBStatus == (int)TBCS.Browse;
+            btnFirst.Enabled = FTBStatus == (int)TBCS.Browse;
+            btnAddNew.Enabled = FTBStatus == (int)TBCS.Browse && AllowAddNew == true;
+            btnEdit.Enabled = FTBStatus == (int)TBCS.Browse && FPrimaryID != 0 && FAllowEdit;
+            btnSaveChange.Enabled = FTBStatus == (int)TBCS.Add || FTBStatus == (int)TBCS.Edit;
+            btnSearch.Enabled = FTBStatus == (int)TBCS.Browse;
+            btnCopy.Enabled = FTBStatus == (int)TBCS.Browse;
+            btnExcel.Enabled = FTBStatus == (int)TBCS.Browse;
+            btnPrint.Enabled = FTBStatus == (int)TBCS.Browse;
+            btnCancelEdit.Enabled = FTBStatus == (int)TBCS.Add || FTBStatus == (int)TBCS.Edit;
             #endregion
             btnLoad.Enabled = false;
             btnSep01.Visible = true;
@@ -404,13 +404,13 @@ namespace INVLite
                 {
                     btnFirst.Enabled = false;
                     btnPrior.Enabled = false;
-                    btnLast.Enabled = FTBStatus == 0;
-                    btnNext.Enabled = FTBStatus == 0;
+                    btnLast.Enabled = FTBStatus == (int)TBCS.Browse;
+                    btnNext.Enabled = FTBStatus == (int)TBCS.Browse;
                 }
                 else if (PrimaryID == this.PrimaryIDmax & PrimaryID != this.PrimaryIDmin)
                 {
-                    btnFirst.Enabled = FTBStatus == 0;
-                    btnPrior.Enabled = FTBStatus == 0;
+                    btnFirst.Enabled = FTBStatus == (int)TBCS.Browse;
+                    btnPrior.Enabled = FTBStatus == (int)TBCS.Browse;
                     btnLast.Enabled = false;
                     btnNext.Enabled = false;
                 }
@@ -467,8 +467,8 @@ namespace INVLite
             else
             {
                 #region 明細
-                this.btnGridInsert.Enabled = FTBStatus != 0 && this.AllowEdit;
-                this.btnGridDelete.Enabled = FTBStatus != 0 && this.AllowEdit;
+                this.btnGridInsert.Enabled = FTBStatus != (int)TBCS.Browse && this.AllowEdit;
+                this.btnGridDelete.Enabled = FTBStatus != (int)TBCS.Browse && this.AllowEdit;
                 #endregion
             }
         }
@@ -842,7 +842,7 @@ namespace INVLite
                     FillData();
                     this.AfterLoad();
                 }
-                this.TBStatus = 0; //-- 查詢模式 --
+                this.TBStatus = (int)TBCS.Browse; //-- 查詢模式 --
                 this.AfterScroll();
             }
             SetButtons();
@@ -876,7 +876,7 @@ namespace INVLite
                     this.AfterLoad();
 
                 }
-                this.TBStatus = 0; //-- 查詢模式 --
+                this.TBStatus = (int)TBCS.Browse; //-- 查詢模式 --
                 this.AfterScroll();
             }
             SetButtons();
@@ -910,7 +910,7 @@ namespace INVLite
                     this.AfterLoad();
 
                 }
-                this.TBStatus = 0;//-- 查詢模式 --
+                this.TBStatus = (int)TBCS.Browse;//-- 查詢模式 --
                 this.AfterScroll();
             }
             SetButtons();
@@ -944,7 +944,7 @@ namespace INVLite
                     FillData();
                     this.AfterLoad();
                 }
-                this.TBStatus = 0; //-- 查詢模式 --
+                this.TBStatus = (int)TBCS.Browse; //-- 查詢模式 --
                 this.AfterScroll();
             }
             SetButtons();
@@ -967,7 +967,7 @@ namespace INVLite
             }
             if (this.BeforeAddNew() == true)
             {
-                this.TBStatus = 1; //-- 新增模式 --
+                this.TBStatus = (int)TBCS.Add; //-- 新增模式 --
                 this.SetControls();
                 this.SetDefaultValue();
                 this.AfterAddNew();
@@ -990,14 +990,14 @@ namespace INVLite
 
             if (this.BeforeEdit() == true && PrimaryID != 0)
             {
-                this.TBStatus = 2;
+                this.TBStatus = (int)TBCS.Edit;
                 this.SetControls();
                 this.AfterEdit();
             }
             //修改公司基本設定 BeforeEdit在scroll mode下總是返回false 故在此處特別處理
             else if (this.Name == "frmCorpSetting")
             {
-                this.TBStatus = 2;
+                this.TBStatus = (int)TBCS.Edit;
                 this.SetControls();
                 this.AfterEdit();
             }
@@ -1077,7 +1077,7 @@ namespace INVLite
                     if (this.UpdateData())
                     {
                         this.AfterEndEdit();
-                        this.TBStatus = 0; //-- 查詢模式 --
+                        this.TBStatus = (int)TBCS.Browse; //-- 查詢模式 --
                         this.SetControls();
                     }
                 }
@@ -1100,7 +1100,7 @@ namespace INVLite
             StatusBarClear();
             if (this.BeforeCancelEdit() == true)
             {
-                this.TBStatus = 0; //-- 查詢模式 --
+                this.TBStatus = (int)TBCS.Browse; //-- 查詢模式 --
                 this.SetControls();
                 this.SetDefaultValue();
                 if (this.Name != "frmMaster" && this.Name != "frmUserSetup")
@@ -1164,7 +1164,7 @@ namespace INVLite
                 System.Windows.Forms.MessageBox.Show("無使用權限!", SystemInfo.SystemName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
-            this.TBStatus = 2; //-- 修改模式 --
+            this.TBStatus = (int)TBCS.Edit; //-- 修改模式 --
             this.SetControls();
             DoLoad();
             this.AfterEdit();
@@ -1183,7 +1183,7 @@ namespace INVLite
             }
             if (this.BeforeCopy() == true)
             {
-                this.TBStatus = 1; //-- 新增模式 --
+                this.TBStatus = (int)TBCS.Add; //-- 新增模式 --
                 this.SetControls();
                 this.SetDefaultValue();
                 this.AfterCopy();
