@@ -492,7 +492,7 @@ namespace INVLite
         }
         private void grpDrawClick(object sender, PaintEventArgs e)
         {
-            GroupBox pan = ((GroupBox)sender);
+            GroupBox grp = ((GroupBox)sender);
             EEF.fGrpBoxSetBorder(sender, e, ButtonBorderStyle.Solid, Color.Orange);
         }
         private void chkBox_Click(object sender, EventArgs e)
@@ -521,14 +521,14 @@ namespace INVLite
         private void btnFile_Click(object sender, EventArgs e)
         {
 
-            string t_ArtFile = "";
+            string t_DBFile = "";
 
             openFileDlg.FileName = "";
             openFileDlg.Filter = "文件格式 | *.db";
             if (openFileDlg.ShowDialog() == DialogResult.OK)
             {
-                t_ArtFile = openFileDlg.FileName;
-                txtSQLiteFile.Text = t_ArtFile;
+                t_DBFile = openFileDlg.FileName;
+                txtSQLiteFile.Text = t_DBFile;
             }
             else { return; }
         }
