@@ -111,8 +111,8 @@ namespace INVLite
                 m0FrmTripleForm.Tag = "frmTripleForm";
                 ShowForm(m0FrmTripleForm, e);
 
-                string thePathToTheDocument = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-                this.Text = string.Format("三聯勝 v{0}", thePathToTheDocument); 
+                string version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                this.Text = string.Format("三聯勝 v{0}", version); 
 
             }
             catch (Exception ex) { EEF.TryCatch(ex, "fmMain_Load"); }
