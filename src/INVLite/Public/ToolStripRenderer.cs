@@ -27,7 +27,7 @@ namespace INVLite
         {
             if (e.ToolStrip is BindingNavigator)
             {
-                Pen penDarkBlue = SystemPens.Control;
+                Pen separatorPen = SystemPens.Control;
                 Graphics g = e.Graphics;
                 Rectangle seperatorBounds = new Rectangle(Point.Empty, e.Item.Size);
 
@@ -38,7 +38,7 @@ namespace INVLite
 
                     int start = seperatorBounds.Width / 2;
 
-                    g.DrawLine(penDarkBlue, start, seperatorBounds.Top, start, seperatorBounds.Bottom - 1);
+                    g.DrawLine(separatorPen, start, seperatorBounds.Top, start, seperatorBounds.Bottom - 1);
                 }
                 else
                 {
@@ -47,7 +47,7 @@ namespace INVLite
 
                     int start = seperatorBounds.Height / 2;
 
-                    g.DrawLine(penDarkBlue, seperatorBounds.Left, start, seperatorBounds.Right - 1, start);
+                    g.DrawLine(separatorPen, seperatorBounds.Left, start, seperatorBounds.Right - 1, start);
                 }
             }
         }
