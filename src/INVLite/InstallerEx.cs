@@ -24,12 +24,12 @@ namespace INVLite
 
             // Get the value of the targetdir custom argument
             String targetDir = (Context != null) ? Context.Parameters["targetdir"] : System.IO.Path.GetDirectoryName(GetType().Assembly.Location) + "/"; // Mono 的 installutil 不設 Context, 不傳 /targetdir=: 取本程式所在目錄
-            string AppConfigFile = string.Format(@"{0}TripleLite.exe", targetDir);
+            string AppExeFile = string.Format(@"{0}TripleLite.exe", targetDir);
             try
             {
-                System.IO.FileInfo TargetExeFile = new System.IO.FileInfo(AppConfigFile);
+                System.IO.FileInfo TargetExeFile = new System.IO.FileInfo(AppExeFile);
                 string AppFolder = TargetExeFile.FullName.Replace(TargetExeFile.Name, string.Empty);
-                Configuration localConfiguration = ConfigurationManager.OpenExeConfiguration(AppConfigFile);
+                Configuration localConfiguration = ConfigurationManager.OpenExeConfiguration(AppExeFile);
 
                 //point the database connections to the installation folder
                 localConfiguration.ConnectionStrings.ConnectionStrings["DatabaseContext"].ConnectionString = @"metadata=res://*/App_Logic.Entity Model.DatabaseContext.csdl|res://*/App_Logic.Entity Model.DatabaseContext.ssdl|res://*/App_Logic.Entity Model.DatabaseContext.msl;provider=System.Data.SQLite;provider connection string=""data source=" + AppFolder + "INVLiteDataDemo.db\"";
