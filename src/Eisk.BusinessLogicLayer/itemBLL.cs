@@ -150,10 +150,7 @@ namespace Eisk.BusinessLogicLayer
             if (maximumRows < 0)
                 throw new ArgumentOutOfRangeException("maximumRows");
             //Perform query
-            var itemquery = _DatabaseContext.items.AsQueryable().OrderBy(orderBy).Select(item => item).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows);
-
-
-            return itemquery.ToList();
+            return _DatabaseContext.items.AsQueryable().OrderBy(orderBy).Select(item => item).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
         }
         ///<summary>
         /// get count of items 

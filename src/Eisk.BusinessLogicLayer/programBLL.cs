@@ -91,10 +91,7 @@ namespace Eisk.BusinessLogicLayer
             if (maximumRows < 0)
                 throw new ArgumentOutOfRangeException("maximumRows");
             //Perform query
-            var programquery = _DatabaseContext.programs.AsQueryable().OrderBy(orderBy).Select(program => program).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows);
-
-
-            return programquery.ToList();
+            return _DatabaseContext.programs.AsQueryable().OrderBy(orderBy).Select(program => program).Skip(startRowIndex).Take(maximumRows == 0 ? int.MaxValue : maximumRows).ToList();
         }
         ///<summary>
         /// get count of programs 

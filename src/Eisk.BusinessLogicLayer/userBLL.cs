@@ -30,13 +30,11 @@ namespace Eisk.BusinessLogicLayer
         }
         public long GetItemCountByUserCodeAndLoginName(int usercode, string loginname)
         {
-            long Count = _DatabaseContext.users.Where(x => x.usercode != usercode && x.loginname == loginname && x.stopuse == false).Count();
-            return Count;
+            return _DatabaseContext.users.Where(x => x.usercode != usercode && x.loginname == loginname && x.stopuse == false).Count();
         }
         public long GetItemCountByLoginName(string loginname)
         {
-            long Count = _DatabaseContext.users.Where(x => x.loginname == loginname && x.stopuse == false).Count();
-            return Count;
+            return _DatabaseContext.users.Where(x => x.loginname == loginname && x.stopuse == false).Count();
         }
         
         public long GetFirstId_Custom()
