@@ -490,16 +490,16 @@ namespace Eisk.BusinessEntities {
                 return _programname;
             }
             set {
-                OnprognameChanging(value);
+                OnprogramnameChanging(value);
                 ReportPropertyChanging("programname");
                 _programname = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("programname");
-                OnprognameChanged();
+                OnprogramnameChanged();
             }
         }
         private global::System.String _programname;
-        partial void OnprognameChanging(global::System.String value);
-        partial void OnprognameChanged();
+        partial void OnprogramnameChanging(global::System.String value);
+        partial void OnprogramnameChanged();
     
         /// <summary>
         /// No Metadata Documentation available.
