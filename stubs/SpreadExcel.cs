@@ -31,8 +31,7 @@ namespace AxFPSpreadADO
                 int lastRow = Math.Max(sh.LastDataRow(), 0);
                 for (int c = 1; c <= sh.MaxCols; c++)
                 {
-                    int px = ColPx(c);
-                    if (px == 0) ws.SetColumnHidden(c - 1, true);
+                    if (ColPx(c) == 0) ws.SetColumnHidden(c - 1, true);
                     else ws.SetColumnWidth(c - 1, Math.Min(255 * 256, (int)Math.Round(ColUnits(c) * 256 + 184)));
                 }
                 for (int r = 1; r <= lastRow; r++)

@@ -32,8 +32,7 @@ static class PlatformFix
 
         var linq = AssemblyDefinition.ReadAssembly(args[2], new ReaderParameters { ReadingMode = ReadingMode.Immediate });
         var module = linq.MainModule;
-        var sqlite = module.AssemblyReferences.First(a => a.Name == "System.Data.SQLite");
-        sqlite.Version = new Version(2, 0, 4, 0);
+        module.AssemblyReferences.First(a => a.Name == "System.Data.SQLite").Version = new Version(2, 0, 4, 0);
         foreach (var method in module.Types.SelectMany(AllTypes).SelectMany(t => t.Methods).Where(m => m.HasBody))
         {
             var il = method.Body.GetILProcessor();
