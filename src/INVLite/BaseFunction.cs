@@ -177,7 +177,7 @@ namespace INVLite
                 return r;
             }
 
-            if (TBStatus != 0)
+            if (TBStatus != (int)TBCS.Browse)
             {
                 if (e.keyCode == (int)Keys.Delete || e.keyCode == (int)Keys.Back)
                 {
@@ -197,7 +197,7 @@ namespace INVLite
                     }
                 }
             }
-            if (TBStatus != 0)
+            if (TBStatus != (int)TBCS.Browse)
             {
                 if (e.keyCode == (int)Keys.Enter && QryCols.Contains(ssr.ActiveCol))
                 {
@@ -276,11 +276,11 @@ namespace INVLite
             {
                 EEF.ssr_EditChange(ssr, LastCellText, txtSearch);
             }
-            else if (!InputCols.Contains(ssr.ActiveCol) || TBStatus == 0)
+            else if (!InputCols.Contains(ssr.ActiveCol) || TBStatus == (int)TBCS.Browse)
             {
                 ssr.SetText(ssr.ActiveCol, ssr.ActiveRow, LastCellText);
             }
-            if (QryCols.Contains(ssr.ActiveCol) && !FlagItemBack && TBStatus != 0)
+            if (QryCols.Contains(ssr.ActiveCol) && !FlagItemBack && TBStatus != (int)TBCS.Browse)
             {
                 txtInput.Text = EEF.GetText(ssr, ssr.ActiveCol, ssr.ActiveRow);
 

@@ -146,7 +146,7 @@ namespace INVLite
 
         public void KeyDownEvent(object sender, AxFPSpreadADO._DSpreadEvents_KeyDownEvent e)
         {
-            if (this.TBStatus == 0) return;
+            if (this.TBStatus == (int)TBCS.Browse) return;
             AxfpSpread ssr = (AxfpSpread)sender;
             ResultDosssEvent result = EEBF.Dosss_KeyDownEvent(ssr, e, QryCols, startCol, lastCol, issetActiveRow, 1);
             FlagItemBack = result.isFlagItemBack;
@@ -289,7 +289,7 @@ namespace INVLite
 
         public void KeyUpEvent(object sender, AxFPSpreadADO._DSpreadEvents_KeyUpEvent e)
         {
-            if (this.TBStatus == 0) return;
+            if (this.TBStatus == (int)TBCS.Browse) return;
             EEBF.Dosss_KeyUpEvent(sss, e, QryCols, txtInput);
             FlagItemBack = false;
             string _barcode = EEF.ss_GetText(sss, barcodeCol, sss.ActiveRow);

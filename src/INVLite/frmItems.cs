@@ -203,18 +203,18 @@ namespace INVLite
         public override void SetControls()
         {
             idTextBox.ReadOnly = true;
-            txtBarcode.ReadOnly = (this.TBStatus == 0);
-            txtDesc.ReadOnly = (this.TBStatus == 0);
-            txtCategory.ReadOnly = (this.TBStatus == 0);
-            txtBrand.ReadOnly = (this.TBStatus == 0);
-            txtSupplier.ReadOnly = (this.TBStatus == 0);
-            chkStopSale.Enabled = (this.TBStatus != 0);
-            txtCost.ReadOnly = (this.TBStatus == 0);
-            txtUnit.ReadOnly = (this.TBStatus == 0);
-            txSellp1.ReadOnly = (this.TBStatus == 0);
-            txSellp2.ReadOnly = (this.TBStatus == 0);
-            txtRemark.ReadOnly = (this.TBStatus == 0);
-            pnlQuery.Enabled = (this.TBStatus == 0);
+            txtBarcode.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            txtDesc.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            txtCategory.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            txtBrand.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            txtSupplier.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            chkStopSale.Enabled = (this.TBStatus != (int)TBCS.Browse);
+            txtCost.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            txtUnit.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            txSellp1.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            txSellp2.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            txtRemark.ReadOnly = (this.TBStatus == (int)TBCS.Browse);
+            pnlQuery.Enabled = (this.TBStatus == (int)TBCS.Browse);
         }
 
         public override void SetDefaultValue()
@@ -293,12 +293,12 @@ namespace INVLite
 
             this.EEF.DoUsingData("deletepro", fmMain.FLoginPID, this.Name, "", idTextBox.Text);
 
-            if (TBStatus == 1) // adding new record
+            if (TBStatus == (int)TBCS.Add) // adding new record
             {
                 this.sss.SetActiveCell(2, 1);
                 txtInput.Text = txtBarcode.Text;
             }
-            else if (TBStatus == 2) // edit record
+            else if (TBStatus == (int)TBCS.Edit) // edit record
             {
                 EEF.SetText(this.sss, 2, this.sss.ActiveRow, txtBarcode.Text);
                 EEF.SetText(this.sss, 3, this.sss.ActiveRow, txtDesc.Text);
@@ -335,7 +335,7 @@ namespace INVLite
             bool isTrue = true;
 
             if (EEF.txtValidateEmpty("品名", txtBarcode) == false) { return false; }
-            if (TBStatus == 2)
+            if (TBStatus == (int)TBCS.Edit)
             {
                 //編輯
                 if (new itemBLL().GetItemCountByIDAndBarcode(Convert.ToInt32(this.idTextBox.Text),
@@ -347,7 +347,7 @@ namespace INVLite
                     return false;
                 }
             }
-            else if (TBStatus == 1)
+            else if (TBStatus == (int)TBCS.Add)
             {
                 if (new itemBLL().GetItemCountByBarcode(txtBarcode.Text.TrimEnd()) > 0)
                 {
@@ -811,7 +811,7 @@ namespace INVLite
                 itemBLL itembll = new itemBLL();
                 item itemitem = new item();
 
-                if (TBStatus == 2)
+                if (TBStatus == (int)TBCS.Edit)
                 {
                     itemitem = itembll.GetitemBybarcodeId(PrimaryID);
                 }
@@ -828,7 +828,7 @@ namespace INVLite
                 itemitem.sellp2 = Convert.ToDecimal(txSellp2.Text);
                 itemitem.desc1 = txtRemark.Text.TrimEnd();
 
-                if (TBStatus == 1)
+                if (TBStatus == (int)TBCS.Add)
                 {
                     itemitem.createdby = loginID;
                     itemitem.created = DateTime.Parse(timenow, System.Globalization.CultureInfo.InvariantCulture);

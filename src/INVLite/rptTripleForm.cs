@@ -351,10 +351,10 @@ namespace INVLite
         }
         private void sss_KeyDownEvent(object sender, AxFPSpreadADO._DSpreadEvents_KeyDownEvent e)
         {
-            int tbStatus = 0;
+            int gridTBStatus = 0;
             AxFPSpreadADO.AxfpSpread ss = (AxFPSpreadADO.AxfpSpread)sender;
             ResultDosssEvent r = new ResultDosssEvent();
-            r = EEBF.Dosss_KeyDownEvent(ss, e, QryCols, startCol, lastCol, true, tbStatus);
+            r = EEBF.Dosss_KeyDownEvent(ss, e, QryCols, startCol, lastCol, true, gridTBStatus);
             FlagItemBack = r.isFlagItemBack;
         }
         private void sss_KeyUpEvent(object sender, AxFPSpreadADO._DSpreadEvents_KeyUpEvent e)
@@ -374,9 +374,9 @@ namespace INVLite
         }
         private void sss_EditChange(object sender, AxFPSpreadADO._DSpreadEvents_EditChangeEvent e)
         {
-            int tbStatus = 0;
+            int gridTBStatus = 0;
             AxFPSpreadADO.AxfpSpread ss = (AxFPSpreadADO.AxfpSpread)sender;
-            EEBF.Dosss_EditChange(ss, e, InputCols, QryCols, SearchCols, txtInput, txtSearch, LastCellText, FlagItemBack, tbStatus);
+            EEBF.Dosss_EditChange(ss, e, InputCols, QryCols, SearchCols, txtInput, txtSearch, LastCellText, FlagItemBack, gridTBStatus);
 
             if (ss.ActiveRow > 0)
             {
