@@ -338,8 +338,7 @@ namespace INVLite
                 DataTable dtm = new DataTable();
                 dtm.Load(db.rst);
 
-                ADODB.Recordset rst = new ADODB.Recordset();
-                rst = Eisk.Helpers.ADODataTable.ConvertToRecordset(dtm);
+                ADODB.Recordset rst = Eisk.Helpers.ADODataTable.ConvertToRecordset(dtm);
 
                 sss.DataSource = (msdatasrc.DataSource)rst;
                 sss.MaxRows = icount;
@@ -428,8 +427,7 @@ namespace INVLite
                         DataTable dtm = new DataTable();
                         dtm.Load(db.rst);
 
-                        ADODB.Recordset rst = new ADODB.Recordset();
-                        rst = Eisk.Helpers.ADODataTable.ConvertToRecordset(dtm);
+                        ADODB.Recordset rst = Eisk.Helpers.ADODataTable.ConvertToRecordset(dtm);
 
                         sss.DataSource = (msdatasrc.DataSource)rst;
                         sss.MaxRows = count;

@@ -277,8 +277,7 @@ namespace INVLite
                     DataTable dtm = new DataTable();
                     dtm.Load(db.rst);
 
-                    ADODB.Recordset rst = new ADODB.Recordset();
-                    rst = Eisk.Helpers.ADODataTable.ConvertToRecordset(dtm);
+                    ADODB.Recordset rst = Eisk.Helpers.ADODataTable.ConvertToRecordset(dtm);
 
                     sss.DataSource = (msdatasrc.DataSource)rst;
                     sss.MaxRows = icount;
@@ -351,8 +350,7 @@ namespace INVLite
                         DataTable dtm = new DataTable();
                         dtm.Load(db.rst);
 
-                        ADODB.Recordset rst = new ADODB.Recordset();
-                        rst = Eisk.Helpers.ADODataTable.ConvertToRecordset(dtm);
+                        ADODB.Recordset rst = Eisk.Helpers.ADODataTable.ConvertToRecordset(dtm);
 
                         sss.DataSource = (msdatasrc.DataSource)rst;
                         sss.MaxRows = count;

@@ -276,9 +276,7 @@ namespace INVLite
             int reportcols = 0;
             int maxRows = 44;
 
-            AxFPSpreadADO.AxfpSpread ss = new AxFPSpreadADO.AxfpSpread();
-            ss = this.ss3;
-            EEF.SetReporting(this.Text + "-明細", this.Text, ss, ssp, tTitle, tRemark, tSetHeader, tSign, pSignUnit, reportcols, maxRows, true, "portrait");
+            EEF.SetReporting(this.Text + "-明細", this.Text, this.ss3, ssp, tTitle, tRemark, tSetHeader, tSign, pSignUnit, reportcols, maxRows, true, "portrait");
         }
         private void DoPrint_Summary()
         {
@@ -306,16 +304,12 @@ namespace INVLite
             int reportcols = 0;
             int maxRows = 44;
 
-            AxFPSpreadADO.AxfpSpread ss = new AxFPSpreadADO.AxfpSpread();
-            ss = this.ss1;
-            EEF.SetReporting(this.Text + "-總計", this.Text, ss, ssp, tTitle, tRemark, tSetHeader, tSign, pSignUnit, reportcols, maxRows, true, "landscape");
+            EEF.SetReporting(this.Text + "-總計", this.Text, this.ss1, ssp, tTitle, tRemark, tSetHeader, tSign, pSignUnit, reportcols, maxRows, true, "landscape");
         }
 
         public override void DoExcel()
         {
-            string[,] tSetHeader = new string[0, 0];
-
-            tSetHeader = new string[,] {
+            string[,] tSetHeader = new string[,] {
                     {"1" , "No."        , "6" ,"Text"}
                     ,{"4" , "訂購日期"    , "11" ,"Text"}
                     ,{"2" , "客戶名稱"     , "35" ,"Text"}
@@ -338,9 +332,7 @@ namespace INVLite
             int pSignUnit = 3;
             int reportcols = 0;
 
-            AxFPSpreadADO.AxfpSpread ss = new AxFPSpreadADO.AxfpSpread();
-            ss = this.ss1;
-            EEF.SetExcelExporting(this.Text, ss, ssp, tTitle, tRemark, tSetHeader, tSumman, pSignUnit, reportcols, true);
+            EEF.SetExcelExporting(this.Text, this.ss1, ssp, tTitle, tRemark, tSetHeader, tSumman, pSignUnit, reportcols, true);
             Cursor.Current = Cursors.Default;
         }
 
@@ -353,8 +345,7 @@ namespace INVLite
         {
             int gridTBStatus = 0;
             AxFPSpreadADO.AxfpSpread ss = (AxFPSpreadADO.AxfpSpread)sender;
-            ResultDosssEvent r = new ResultDosssEvent();
-            r = EEBF.Dosss_KeyDownEvent(ss, e, QryCols, startCol, lastCol, true, gridTBStatus);
+            ResultDosssEvent r = EEBF.Dosss_KeyDownEvent(ss, e, QryCols, startCol, lastCol, true, gridTBStatus);
             FlagItemBack = r.isFlagItemBack;
         }
         private void sss_KeyUpEvent(object sender, AxFPSpreadADO._DSpreadEvents_KeyUpEvent e)
@@ -517,8 +508,7 @@ namespace INVLite
                     {
                         dt.Load(db.rst);
                     }
-                    ADODB.Recordset r = new ADODB.Recordset();
-                    r = Eisk.Helpers.ADODataTable.ConvertToRecordset(dt);
+                    ADODB.Recordset r = Eisk.Helpers.ADODataTable.ConvertToRecordset(dt);
 
                     sss.DAutoCellTypes = false;
                     sss.DataSource = (msdatasrc.DataSource)r;
