@@ -164,6 +164,9 @@ public class MasterDataTests : IDisposable
         settings["Language"] = "en-GB";
         Form f = Open("frmClient");
         Key(f, Keys.F1);
+        Key(f, Keys.F9);   // 空資料表上新增後取消: 回到查詢模式的空白表單
+        Assert.True(Box(f, "txtName").ReadOnly);
+        Key(f, Keys.F1);
         Fill(f, "txtName", "大同行", "txtPhone", "02-1234", "txtContact", "王先生");
         Key(f, Keys.F3);
         Key(f, Keys.F1);

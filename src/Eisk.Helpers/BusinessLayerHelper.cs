@@ -19,11 +19,11 @@ namespace Eisk.Helpers
     public static class DataKeyExtensions
     {
         /// <summary>
-        /// 鍵值由 1 起編 (INTEGER PRIMARY KEY AUTOINCREMENT), 小於 1 即無效
+        /// 鍵值由 1 起編 (INTEGER PRIMARY KEY AUTOINCREMENT); 0 是空資料表的 PrimaryID (查無資料, 回傳 null), 小於 0 即無效
         /// </summary>
         public static bool IsInvalidKey(this long key)
         {
-            return key < 1;
+            return key < 0;
         }
     }
 
