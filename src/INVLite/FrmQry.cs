@@ -608,6 +608,7 @@ namespace INVLite
             }
             catch (Exception ex)
             {
+                if (db.rst != null) db.rst.Close();
                 if (this.Focused)
                     MessageBox.Show("frmQry-Search:" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -682,7 +683,7 @@ namespace INVLite
             }
             else
             {
-                HistoryItem.Add(LastHistoryItem);
+                lock (HistoryItem) HistoryItem.Add(LastHistoryItem);
             }
             lastField = field;
         }
@@ -789,7 +790,7 @@ namespace INVLite
                         NtxtInput = NtxtInput == null ? "" : NtxtInput.Replace("''", "'");
                         searchOnUI(NtxtInput);
                     }
-                    HistoryItem.RemoveRange(0, lastItem + 1);
+                    lock (HistoryItem) HistoryItem.RemoveRange(0, lastItem + 1);
                 }
             }
             catch (Exception ex)

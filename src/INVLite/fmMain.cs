@@ -497,6 +497,7 @@ namespace INVLite
                 SQLiteDataReader r = cmd.ExecuteReader();
 
                 while (r.Read()) { conn.Close(); return true; }    // return if Table exists
+                r.Close(); conn.Close();
             }
 
             return false;

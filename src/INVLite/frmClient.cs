@@ -68,7 +68,7 @@ namespace INVLite
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Properties.Settings.Default.Language);
             InitializeComponent();
 
-            foreach (System.Windows.Forms.Control c in pnlAll.Controls)
+            foreach (System.Windows.Forms.Control c in pnlInput.Controls)
             {
                 if (c is System.Windows.Forms.TextBox)
                 {
@@ -292,7 +292,7 @@ namespace INVLite
 
             if (continueToConvert)
             {
-                ssLoad(sst, cnt);
+                if (!ssLoad(sst, cnt) && cnt > 0) return;
                 String[,] colheader = {
                        {"1", "自動編號", "8", "Text"}
                       ,{"2", "客戶名稱", "20", "Text"}
@@ -348,6 +348,7 @@ namespace INVLite
             }
             catch (Exception ex)
             {
+                if (db.rst != null) db.rst.Close();
                 EEF.TryCatch(ex, this.Text + ":ssLoad");
             }
             return flagLoad;
@@ -451,6 +452,7 @@ namespace INVLite
             }
             catch (Exception ex)
             {
+                if (db.rst != null) db.rst.Close();
                 MessageBox.Show("frmClient: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return flag;
@@ -691,7 +693,7 @@ namespace INVLite
 
         private void grpQuery_Paint(object sender, PaintEventArgs e)
         {
-            System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle,
+            System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, pnlQuery.ClientRectangle,
             Color.Orange, ButtonBorderStyle.Solid); //绘制按钮边框
         }
 

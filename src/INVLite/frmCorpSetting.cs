@@ -200,7 +200,7 @@ namespace INVLite
             conn.Open();
             try
             {
-                IDataReader reader = cmd.ExecuteReader();
+                using (IDataReader reader = cmd.ExecuteReader())
                 try
                 {
                     while (reader.Read())

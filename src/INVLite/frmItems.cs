@@ -129,7 +129,7 @@ namespace INVLite
             this.txSellp1.KeyPress += new KeyPressEventHandler(this.txtDB_Decimal_KeyPress);
             this.txSellp2.KeyPress += new KeyPressEventHandler(this.txtDB_Decimal_KeyPress);
 
-            foreach (Control c in this.pnlAll.Controls)
+            foreach (Control c in this.pnlInput.Controls)
             {
                 if (c is TextBox)
                 {
@@ -465,7 +465,7 @@ namespace INVLite
 
             if (bflag == true)
             {
-                ssLoad(this.sst, itotal);
+                if (!ssLoad(this.sst, itotal) && itotal > 0) return;
                 string[,] saHideCols = { { "1", "自動編號", "8", "Text" },
                                          { "2", "品名", "20", "Text" },
                                          { "3", "規格", "25", "Text" },
@@ -522,6 +522,7 @@ namespace INVLite
             }
             catch (Exception ex)
             {
+                if (db.rst != null) db.rst.Close();
                 EEF.TryCatch(ex, this.Text + ":ssLoad");
             }
             return isData;
@@ -633,6 +634,7 @@ namespace INVLite
             }
             catch (Exception ex)
             {
+                if (db.rst != null) db.rst.Close();
                 MessageBox.Show("frmItem: " + ex.Message, "Error: DoSearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -874,7 +876,7 @@ namespace INVLite
 
         private void grpQuery_Paint(object sender, PaintEventArgs e)
         {
-            System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle,
+            System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, pnlQuery.ClientRectangle,
             Color.Orange, ButtonBorderStyle.Solid);
         }
 

@@ -212,7 +212,7 @@ namespace INVLite
                  else ssp.PrintOrientation = FPSpreadADO.PrintOrientationConstants.PrintOrientationPortrait;
 
                  SetDefaultPrinter(PrinterName); 
-                 ssp.PrintSheet();
+                 for (int i = 0; i < Copies; i++) ssp.PrintSheet();
                  
                  this.Close();
              }            

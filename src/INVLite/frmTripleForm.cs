@@ -683,6 +683,7 @@ namespace INVLite
         {
             sss.DeleteRows(1, sss.MaxRows);
             string SqlStr = "";
+            SQLiteDataReader dr = null;
 
             try
             {
@@ -699,7 +700,7 @@ namespace INVLite
                 SqlStr += "   and a.sono=" + no;
                 SqlStr += " order by b.seq";
 
-                SQLiteDataReader dr = EEF.ExecuteReader(SqlStr);
+                dr = EEF.ExecuteReader(SqlStr);
 
                 if (dr.HasRows)
                 {
@@ -751,6 +752,7 @@ namespace INVLite
             }
             catch (Exception ex)
             {
+                if (dr != null) dr.Close();
                 MessageBox.Show("ssLoad:" + ex.Message, SystemInfo.SystemName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -835,6 +837,7 @@ namespace INVLite
 
                 MessageBox.Show("存檔成功,單據 No: " + lso1.sono, SystemInfo.SystemName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
+                while (backgroundWorker2.IsBusy) Application.DoEvents(); // so2 由 backgroundWorker2 寫入, 寫完再重讀
                 ssLoad(this.PrimaryID);
             }
 
@@ -885,7 +888,6 @@ namespace INVLite
                 LastUpdDt = EEF.GetDateTimeFromDB().ToString("yyyy/MM/dd HH:mm:ss.fff");
                 for (int irow = 0; irow <= sssa.GetUpperBound(1); irow++)
                 {
-                    sssa[(int)item.UNIT, irow] = sssa[(int)item.UNIT, irow].ToString().Replace("'", "''");
                     sssa[(int)item.BARCODE, irow] = sssa[(int)item.BARCODE, irow].ToString().Replace("'", "''");
 
                     if (irow <= (max - 1) && max > 0) // update
@@ -945,7 +947,7 @@ namespace INVLite
                         {
                             case "C1":
                             case "D1":
-                                SQLstr += "'" + sssa[(int)item.UNIT, irow] + "',";
+                                SQLstr += "'" + sssa[(int)item.UNIT, irow].ToString().Replace("'", "''") + "',";
                                 Disctype = "2";
                                 break;
                             default:
@@ -977,6 +979,7 @@ namespace INVLite
             catch (Exception)
             {
                 objTrans.Rollback();
+                objConnection.Close();
                 return false;
             }
 

@@ -526,6 +526,7 @@ namespace INVLite
             }
             catch (Exception e)
             {
+                if (db.rst != null) db.rst.Close();
                 EEF.TryCatch(e, Text + ":ssLoad");
             }
             return rtn;

@@ -217,6 +217,7 @@ namespace INVLite
             btnExcel.Enabled = (FTBStatus == 2 && FAllowPrint == true);
             btnPrint.Enabled = (FTBStatus == 2 && FAllowPrint == true);
             btnRef.Visible = false;
+            btnRef.Enabled = false;
 
             if (new string[] { "rptOnePageActReport" }.Contains(Name))
             {
