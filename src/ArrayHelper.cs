@@ -12,7 +12,7 @@ public static class ArrayHelper
 
             for (int i = lower0; i <= upper0; i++) // thats rows
             {
-                if (target [i,col].ToString() == searchTerm.ToString())
+                if (System.Convert.ToString(target [i,col]) == searchTerm.ToString())
                 {
                     result = new object[upper1 + 1];
                     for (int j = 0; j <= upper1; j++) // thats cols

@@ -949,7 +949,7 @@ namespace INVLite
             {
                 sss.DeleteRows(sss.ActiveRow, 1);
                 sss.MaxRows = sss.MaxRows - 1;
-                int row = (sss.ActiveRow != sss.MaxRows) ? sss.ActiveRow : sss.MaxRows;
+                int row = (sss.ActiveRow < sss.MaxRows) ? sss.ActiveRow : sss.MaxRows;
                 sss.SetActiveCell(1, row);
                 sss.Focus();
             }
@@ -1621,7 +1621,7 @@ namespace INVLite
                     int iCol;
                     iCol = (int.TryParse(summarys[i, 0], out iCol)) ? iCol : 0;
                     int iSpan;
-                    iSpan = (int.TryParse(headers[i, 1], out iSpan)) ? iSpan : 0;
+                    iSpan = (int.TryParse(summarys[i, 1], out iSpan)) ? iSpan : 0;
                     string txt = summarys[i, 2];
                     decimal txtd; 
                     if (decimal.TryParse(txt, out txtd))
@@ -2263,7 +2263,7 @@ namespace INVLite
         {
             sqlite_cmd = Cnn.CreateCommand();
             sqlite_cmd.CommandText = sql;
-            sqlite_cmd.ExecuteReader();
+            sqlite_cmd.ExecuteNonQuery();
             sqlite_cmd.Dispose();
         }
 
@@ -2272,12 +2272,11 @@ namespace INVLite
             OpenSQLiteConn();
             sqlite_cmd = sqlite_con.CreateCommand();
             sqlite_cmd.CommandText = sql;
-            return sqlite_cmd.ExecuteReader();
+            return sqlite_cmd.ExecuteReader(CommandBehavior.CloseConnection); // 關閉 reader 時一併關閉連線
         }
 
         public int ExecuteScalar(string sql,SQLiteConnection Cnn)
         {
-            OpenSQLiteConn();
             sqlite_cmd = Cnn.CreateCommand();
             sqlite_cmd.CommandText = sql;
             return Convert.ToInt32(sqlite_cmd.ExecuteScalar());
@@ -2366,6 +2365,7 @@ namespace INVLite
                         return true;
                     }
                 }
+                reader.Close(); conn.Close();
             }
             return false;
         }

@@ -614,6 +614,7 @@ namespace INVLite
                     sss.SetText(2, sss.ActiveRow, FrmC1.RefToForm);
                 }
 
+                FrmC1.Dispose();
                 FrmC1 = null;
                 CD1Amount();
             }

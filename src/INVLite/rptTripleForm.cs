@@ -536,6 +536,7 @@ namespace INVLite
         private void ssLoadDetail(AxFPSpreadADO.AxfpSpread sss, decimal no)
         {
             string sql;
+            SQLiteDataReader dr = null;
             try
             {
                 sql = "";
@@ -552,7 +553,7 @@ namespace INVLite
                 sql+= " where a.sono=b.sono ";
                 sql+= "   and a.sono=" + no;
                 sql+= " order by b.seq";
-                SQLiteDataReader dr = EEF.ExecuteReader(sql);
+                dr = EEF.ExecuteReader(sql);
                 if (dr.HasRows == true)
                 {
                     sss.MaxRows = iCount;
@@ -591,6 +592,7 @@ namespace INVLite
             }
             catch (Exception ex)
             {
+                if (dr != null) dr.Close();
                 MessageBox.Show("ssLoadDetail:" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -599,6 +601,7 @@ namespace INVLite
         private void ssLoadBy_RptDetail(AxFPSpreadADO.AxfpSpread sss)
         {
             string sql;
+            SQLiteDataReader dr = null;
             string tSqlWhere = getsqlWhere(" where 1=1 and a.sono=b.sono");
             try
             {
@@ -620,7 +623,7 @@ namespace INVLite
                 sql += tSqlWhere;
                 sql += " order by a.sono, b.seq";
 
-                SQLiteDataReader dr = EEF.ExecuteReader(sql);
+                dr = EEF.ExecuteReader(sql);
                 if (dr.HasRows == true)
                 {
                     sss.MaxRows = iCount;
@@ -664,6 +667,7 @@ namespace INVLite
             }
             catch (Exception ex)
             {
+                if (dr != null) dr.Close();
                 EEF.TryCatch(ex, Text + ":ssLoad");
             }
         }

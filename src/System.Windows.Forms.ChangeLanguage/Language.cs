@@ -13,7 +13,9 @@ namespace System.Windows.Forms.ChangeLanguage
         {
             CultureInfo culture = new CultureInfo(cultureName);
             // 由基底表單到表單本身, 各自有資源的類別逐一套用 (例如 fmBaseData 的工具列)
-            for (Type type = form.GetType(); type != typeof(Form) && type != null; type = type.BaseType)
+            System.Collections.Generic.Stack<Type> types = new System.Collections.Generic.Stack<Type>();
+            for (Type type = form.GetType(); type != typeof(Form) && type != null; type = type.BaseType) types.Push(type);
+            foreach (Type type in types)
             {
                 if (type.Assembly.GetManifestResourceInfo(type.FullName + ".resources") == null)
                 {

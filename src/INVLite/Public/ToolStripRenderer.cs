@@ -8,6 +8,9 @@ namespace INVLite
     // Create a uniquely inherited class of ToolStripSystemRenderer
     public class ToolStripRenderer : ToolStripSystemRenderer
     {
+        // BindingNavigator 文字的字型, 建立一次供每次繪製使用
+        private readonly Font textFont = new Font("Helvetica", 9f, FontStyle.Bold);
+
         public ToolStripRenderer()
         { }
 
@@ -17,7 +20,7 @@ namespace INVLite
             if (e.ToolStrip is BindingNavigator)
             {
                 e.TextColor = Color.FromArgb(64, 49, 49);
-                e.TextFont = new Font("Helvetica", 9f, FontStyle.Bold);
+                e.TextFont = textFont;
             }
 
             base.OnRenderItemText(e);
