@@ -22,7 +22,7 @@ namespace Eisk.BusinessLogicLayer
 
         public Eisk.BusinessEntities.program GetMaxNo()
         {
-            return _DatabaseContext.programs.OrderByDescending(program=>program.id).First();
+            return _DatabaseContext.programs.OrderByDescending(program=>program.id).FirstOrDefault();
         }
 
         #endregion

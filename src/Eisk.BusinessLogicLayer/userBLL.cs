@@ -39,12 +39,12 @@ namespace Eisk.BusinessLogicLayer
         
         public long GetFirstId_Custom()
         {
-            return _DatabaseContext.users.Where(user => user.stopuse == false).Min(user => user.usercode);
+            return _DatabaseContext.users.Where(user => user.stopuse == false).Min(user => (long?)user.usercode) ?? 0;
         }
 
         public long GetLastId_Custom()
         {
-            return _DatabaseContext.users.Where(user => user.stopuse == false).Max(user => user.usercode);
+            return _DatabaseContext.users.Where(user => user.stopuse == false).Max(user => (long?)user.usercode) ?? 0;
         }
 
         public long? GetNextId_Custom(int usercode)
