@@ -267,4 +267,13 @@ public class TripleFormTests : IDisposable
         Assert.Equal("C,003|1; B002|2", Rows("select barcode, qty from so2 where sono = 1 order by seq"));
         Close(form);
     }
+
+    [Fact]
+    public void Open_ClientTableWithoutEmail_ColumnAdded()
+    {
+        Sql("alter table client drop column email");                  // 前一版的資料庫: client 沒有 email
+        var form = Open();                                            // 載入時 V2121TableSync 以 ALTER TABLE 補上
+        Assert.Contains("email", Rows("select name from pragma_table_info('client')").Split(new[] { "; " }, StringSplitOptions.None));
+        Close(form);
+    }
 }

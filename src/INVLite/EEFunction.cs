@@ -2361,6 +2361,7 @@ namespace INVLite
                 {
                     if (reader.GetString(nameIndex).Equals(columnName))
                     {
+                        reader.Close();
                         conn.Close();
                         return true;
                     }
