@@ -191,6 +191,23 @@ public class MasterDataTests : IDisposable
     }
 
     [Fact]
+    public void Clients_EmailNullAfterUpgrade_ListedShownSaved()
+    {
+        // 舊資料庫升級 (V2121TableSync) 加上的 email 欄, 原有客戶為 NULL
+        Rows("insert into client(name, address, phone, fax, contact, email) values('舊客戶', '舊路1號', '02-1111', '', '陳先生', null)");
+        Form f = Open("frmClient");
+        Assert.Empty(shown);
+        Browse(f, 1);
+        Assert.Equal("陳先生", Box(f, "txtContact").Text);
+        Key(f, Keys.F2);
+        Box(f, "txtEmail").Text = "old@shop.tw";
+        Key(f, Keys.F3);
+        Assert.Empty(shown);
+        Assert.Equal(new[] { "舊客戶|old@shop.tw" }, Rows("select name, email from client where updated is not null"));
+        f.MdiParent.Close();
+    }
+
+    [Fact]
     public void Suppliers_FromTheMenu_AddTwo_Browse_Edit()
     {
         Form f = Open("frmSupplier");   // 選單上的 供應商資料 (ttBase 內的 m1FrmSupplier 看不到)

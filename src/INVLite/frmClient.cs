@@ -605,7 +605,7 @@ namespace INVLite
                 this.txtAddress.Text = c.address;
                 this.txtPhone.Text = c.phone.ToString();
                 this.txtFax.Text = c.fax.ToString();
-                this.txtEmail.Text = c.email.ToString();
+                this.txtEmail.Text = c.email;
                 this.txtContact.Text = c.contact.ToString();
                 this.txtRemark.Text = c.remark;
                 lblMess.Text = "";
